@@ -1,0 +1,97 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Projectile for the player's ghost attack (Fantasma, power 80). Movement, hit roll and miss timer
+/// work the same way as in the other balls.
+/// </summary>
+public class bolaNegra : MonoBehaviour {
+    public GameObject player;
+    public GameObject objInimigo;
+    public GameObject dano;
+    //indicará qual mimicmon estará sendo usado durante a batalha
+    int mm;
+
+    float danoDoAtaque;
+    string tipoDoAtaque;
+
+    float posicaoX;
+
+    //precisão do ataque (indica chance de acertar ou não o ataque)
+    int precisao;
+    public Text txtPrecisao;
+    float cronometro;
+    bool ligarCronometro;
+
+    void Start () {
+        dano = GameObject.FindWithTag ("dano");
+        tipoDoAtaque = "Fantasma";
+        danoDoAtaque = 80;
+        precisao = 100;
+        player = GameObject.FindWithTag ("player");
+        // The index is appended to the PlayerPrefs keys, so index 3 reads "nivel3",
+        // "penalidadeFome3" and "penalidadeSono3".
+        mm = PlayerPrefs.GetInt ("mmSelecionado");
+        ligarCronometro = false;
+    }
+	
+	void Update () {
+        // Moves right 0.5 units per second whatever the frame rate, because the step is scaled by
+        // deltaTime.
+        posicaoX = transform.position.x + 0.5f * Time.deltaTime;
+        transform.position = new Vector3(posicaoX, transform.position.y, transform.position.z);
+
+        if(ligarCronometro) {
+            cronometro += Time.deltaTime;
+            // "Errou!" stays for 2 s. The ball itself is destroyed only at 6 s.
+            if(cronometro >= 2) {
+                txtPrecisao.text = "";
+            }
+            if(cronometro >= 6) {
+                cronometro = 0;
+                ligarCronometro = false;
+                Destroy(this.gameObject);
+            }
+        }
+    }
+
+    private void formulaDeDanoDoAtaqueInimigo() {
+        player.GetComponent<status>().hp -= dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque,
+                objInimigo.GetComponent<statusInimigo>().somaSpcAtq,
+                (PlayerPrefs.GetInt("penalidadeSono" + mm)  == 1) ? (player.GetComponent<status>().somaSpcDef * 0.75f) : player.GetComponent<status>().somaSpcDef,
+                Random.Range(85,101),
+                tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(),
+                player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
+    }
+
+    private void formulaDeDanoDoAtaqueMineMonster() {
+        objInimigo.GetComponent<statusInimigo>().hp -= dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque,
+                                                                                                (PlayerPrefs.GetInt("penalidadeFome" + mm)  == 1) ? 
+                                                                                                (player.GetComponent<status>().somaSpcAtq * 0.75f) :
+                                                                                                player.GetComponent<status>().somaSpcAtq,
+                objInimigo.GetComponent<statusInimigo>().somaSpcDef,
+                Random.Range(85,101),
+                tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(),
+                objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
+    }
+
+    void OnCollisionEnter2D (Collision2D colisor) {
+         if (colisor.gameObject.tag == "enemy") {
+            // Rolls 0 to 100. At precisao 100 the roll of 100 still misses, which is 1 in 101.
+            if(Random.Range(0,101) < precisao) {
+                objInimigo = colisor.gameObject;
+                if (objInimigo.tag == "enemy") {
+                    formulaDeDanoDoAtaqueMineMonster();
+                    Destroy(this.gameObject);
+                }
+            }
+            else {
+                txtPrecisao = GameObject.FindWithTag("precisao").GetComponent<Text>();
+                txtPrecisao.text = "Errou!";
+                ligarCronometro = true;
+                // Removing the collider stops further collisions while the miss message is shown.
+                Destroy(this.GetComponent<Collider2D>());
+            } 
+        }
+    }
+}
