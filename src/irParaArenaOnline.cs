@@ -1,8 +1,13 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Empty component; adding it does nothing.
+/// Button that opens the online arena.
 /// </summary>
 public class irParaArenaOnline : MonoBehaviour {
+
+	public void mudarArenaOnline(){
+		SceneManager.LoadScene("arenaOnline");
+	}
 
 }

@@ -81,7 +81,7 @@ public class movimentoArenaOnline : MonoBehaviour {
         posicaoX = mineMonsterAtivo.gameObject.transform.position.x;
         posicaoY = mineMonsterAtivo.gameObject.transform.position.y;
 
-        mineMonster = PlayerPrefs.GetString("mineMonster" + mm);
+        mineMonster = PlayerPrefs.GetString("mineMonster" + mm).ToLower();
 
         // The species string must be set before this call; otherwise animeAtivo stays unset.
         carregarAnimacao();
@@ -241,7 +241,7 @@ public class movimentoArenaOnline : MonoBehaviour {
     }
 
     /// <summary>
-    /// Names must match the stored string exactly in lower case; an unmatched name leaves
+    /// Names are matched against the stored name in lower case; an unmatched name leaves
     /// animeAtivo unset, and definirAnimacao then throws.
     /// </summary>
     void carregarAnimacao()

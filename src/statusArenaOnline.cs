@@ -146,7 +146,7 @@ public class statusArenaOnline : MonoBehaviour {
 	void Update () 
 		{
 			//pega o nome do mine monster selecionado (titular e reserva)
-			mineMonster = PlayerPrefs.GetString("mineMonster"+mm);
+			mineMonster = PlayerPrefs.GetString("mineMonster"+mm).ToLower();
 			atribuirTipo();
 			
 			// The sums are recomputed every frame before anything uses them.
@@ -268,7 +268,7 @@ public class statusArenaOnline : MonoBehaviour {
 	//logo apos terminar a animacao de evolucao
 	void pegarStatusDeEvolucao()
 		{
-			mineMonster = PlayerPrefs.GetString("mineMonster"+mm);
+			mineMonster = PlayerPrefs.GetString("mineMonster"+mm).ToLower();
 			if(mineMonster == "bulbasaur")
 			{
 				hpGanhaEvoluindo = 15;
@@ -1119,8 +1119,7 @@ public class statusArenaOnline : MonoBehaviour {
 			else if(mineMonster == "haunter")
 			{
 				tipo1 = "Fantasma";
-				// This value is displayed as written and returned by getTipo2.
-				tipo2 = "Venenosa";
+				tipo2 = "Venenoso";
 			}
 
 			else if(mineMonster == "gengar")
@@ -1161,13 +1160,13 @@ public class statusArenaOnline : MonoBehaviour {
 
 			else if(mineMonster == "mewtwo")
 			{
-				tipo1 = "Psichico";
+				tipo1 = "Psiquico";
 				tipo2 = string.Empty;
 			}
 
 			else if(mineMonster == "mew")
 			{
-				tipo1 = "Psichico";
+				tipo1 = "Psiquico";
 				tipo2 = string.Empty;
 			}
 		}
