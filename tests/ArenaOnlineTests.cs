@@ -28,7 +28,7 @@ public class ArenaOnlineTests
         var mov = go.AddComponent<movimentoArenaOnline>();
         mov.mineMonsterAtivo = go;
         mov.speed = 1;
-        Cena.Ligar(mov).animeAtivo = null;
+        Cena.Ligar(mov).animeAtivo = null; // the script picks it by species
         Cena.Ligar(go.AddComponent<statusArenaOnline>());
         Cena.Ligar(go.AddComponent<batalhaArenaOnline>());
         var vida = go.AddComponent<mostrarVidaMineMonsterArenaOnline>();
