@@ -459,7 +459,7 @@ public class moverMiniMonster : MonoBehaviour {
 	}
 
 	public void brincar(){
-		if (brincando == false && dormindo == false && treinandoSpcAtq == false && treinandoDef == false && treinandoSpcDef == false && treinandoAgi == false && gameObject.activeSelf) {
+		if (brincando == false && dormindo == false && treinandoAtq == false && treinandoSpcAtq == false && treinandoDef == false && treinandoSpcDef == false && treinandoAgi == false && gameObject.activeSelf) {
 			sistemaDeAndarAleatorioAtivado = false;
 			zerarAnimacao ();
 			brincando = true;
@@ -1068,7 +1068,7 @@ public class moverMiniMonster : MonoBehaviour {
 		// The nickname is replaced only while it still equals the previous species name. A
 		// nickname chosen by the player is left alone.
 		if (mineAnterior == PlayerPrefs.GetString ("nick" + mm)) {
-			PlayerPrefs.SetString ("nick" + mm, PlayerPrefs.GetString ("mineMonster" + mm));
+			PlayerPrefs.SetString ("nick" + mm, mineMonster);
 		}
 	}
 

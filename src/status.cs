@@ -1011,7 +1011,7 @@ public class status : MonoBehaviour {
 			tipo2 = "Venenoso";
 		} else if (mineMonster == "Haunter") {
 			tipo1 = "Fantasma";
-			tipo2 = "Venenosa";
+			tipo2 = "Venenoso";
 		} else if (mineMonster == "Gengar") {
 			tipo1 = "Fantasma";
 			tipo2 = "Venenoso";
@@ -1067,10 +1067,10 @@ public class status : MonoBehaviour {
 			tipo1 = "Dragao";
 			tipo2 = "Voador";
 		} else if (mineMonster == "Mewtwo") {
-			tipo1 = "Psichico";
+			tipo1 = "Psiquico";
 			tipo2 = string.Empty;
 		} else if (mineMonster == "Mew") {
-			tipo1 = "Psichico";
+			tipo1 = "Psiquico";
 			tipo2 = string.Empty;
 		}
 		//Tipos
