@@ -399,6 +399,28 @@ public class FazendaTests
     }
 
     [Fact]
+    public void EvoluiSoNoNivelDaEspecieEOApelidoEscolhidoFica()
+    {
+        Abrir();
+        Criatura(1, "Bulbasaur", nivel: 14, exp: 149.9f);
+        Criatura(2, "Venosaur", nivel: 49, exp: 149.9f);
+        Criatura(3, "Caterpie", nivel: 6, exp: 149.9f);
+        PlayerPrefs.SetString("nick3", "Lagarta");
+        var f = new Fazenda();
+        Cena.Quadros(25);
+        Assert.Equal(15, f.mm[1].getNivel());
+        Assert.Equal(50, f.mm[2].getNivel());
+        Assert.Equal(7, f.mm[3].getNivel());
+        Assert.False(f.prompt[1].gameObject.activeSelf);
+        Assert.False(f.prompt[2].gameObject.activeSelf);
+        Assert.Equal("Lagarta quer evoluir. Deseja permitir a evolução?", f.prompt[3].mensagemDeEvolucao.text);
+
+        f.prompt[3].evoluir();
+        Assert.Equal("Metapod", PlayerPrefs.GetString("mineMonster3"));
+        Assert.Equal("Lagarta", PlayerPrefs.GetString("nick3"));
+    }
+
+    [Fact]
     public void AtaqueVaiParaOPrimeiroEspacoLivreUmaVezSo()
     {
         Abrir();
