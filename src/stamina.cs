@@ -202,9 +202,9 @@ public class stamina : MonoBehaviour {
 
 	public void recarregarStamina()
 	{
-		// Each use adds 100 and is allowed while below 400, so stamina can reach up to 499, above
-		// the 450 limit checked at load.
-		if(qtdAtualDeVezesQuePodeRecuperar > 0 && staminaAtual < 400)
+		// Each use adds 100 and is allowed up to 350, so stamina stays within the 450 limit
+		// checked at load.
+		if(qtdAtualDeVezesQuePodeRecuperar > 0 && staminaAtual <= 350)
 		{
 			staminaAtual += 100;
 			qtdAtualDeVezesQuePodeRecuperar --;
