@@ -226,6 +226,8 @@ public class liberarMineMonster : MonoBehaviour {
 
             if (mm == 1)
             {
+                procurarProximoMineMonsterAtivo();
+                subistituirPrimeiroMineMonster(mm);
                 mineMonster[0].SetActive(false);
             }
             else if (mm == 2)
