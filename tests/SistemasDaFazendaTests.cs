@@ -512,6 +512,14 @@ public class SistemasDaFazendaTests
         Assert.False(audio.enabled);
         Assert.Equal(0, PlayerPrefs.GetInt("click"));
 
+        PlayerPrefs.SetInt("click", 1);
+        var outro = new GameObject("som");
+        AudioSource ligado = outro.AddComponent<AudioSource>();
+        ligado.enabled = false;
+        outro.AddComponent<desligarSom>();
+        Cena.Quadros(1);
+        Assert.True(ligado.enabled);
+
         var botao = new GameObject("botao");
         AudioSource clique = botao.AddComponent<AudioSource>();
         botao.AddComponent<audioBotao>().tocarAudioDoBotao();
