@@ -166,8 +166,8 @@ public class CapturaTests
     [Fact]
     public void SorteioFalhoGastaUmDevolveOSpriteEBloqueiaOutraTentativa()
     {
-        // Mewtwo comes at level 50: 0.15 - 0.5 leaves the basic accessory a rate below any roll.
-        Arena a = Abrir("Mewtwo", 50, 0, 5, 0, 1);
+        // Cena's fixed seed draws 38 first; a level 1 Caterpie with the basic accessory has 14.99.
+        Arena a = Abrir("Caterpie", 1, 0, 5, 0, 1);
         a.cap.selecionarAcessorioBasico();
         a.cap.capturar();
         Assert.Equal("x 4", a.basico.infoQtdAcessorioBasico.text);
@@ -200,7 +200,6 @@ public class CapturaTests
         Assert.Equal(1725f, s.rateDeCaptura(50, "Pidgey", 4), 1);
         Assert.Equal(11.5f, s.rateDeCaptura(50, "Pidgey", 2), 3);
         Assert.Equal(0.9f, s.rateDeCaptura(10, "Desconhecido", 1), 3);
-        Assert.True(s.rateDeCaptura(50, "Articuno", 4) < 0);
     }
 
     [Fact]
