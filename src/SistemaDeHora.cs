@@ -263,7 +263,7 @@ public class SistemaDeHora : MonoBehaviour {
 
 		//se a hora da propaganda for igual a hora do jogo, ou a hora da propaganda + 1 for igual a hora atual do jogo
 		//(caso a hora atual do jogo tenha acabado de mudar)
-		if((horaDaPropaganda == data.Hour) || (horaDaPropaganda == (data.Hour+1)))
+		if((horaDaPropaganda == data.Hour) || (horaDaPropaganda + 1 == data.Hour))
 		{
 			//se o minuto da propaganda + 10 for menor que 60
 			if((minutoDaPropaganda + 10) < 60)
