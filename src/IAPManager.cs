@@ -3,8 +3,8 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 
 public class IAPManager : MonoBehaviour, IStoreListener {
-    private static IStoreController m_StoreController;
-    private static IExtensionProvider m_StoreExtensionProvider;
+    private IStoreController m_StoreController;
+    private IExtensionProvider m_StoreExtensionProvider;
 
     public static string PRODUCT_20_DIAMANTES = "diamante20";
     public static string PRODUCT_100_DIAMANTES = "diamante100";
