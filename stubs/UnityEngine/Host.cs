@@ -14,7 +14,7 @@ namespace UnityEngine
     {
         static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<(Object target, float at)> doomed = new List<(Object, float)>();
-        static readonly List<(IEnumerator routine, float resumeAt)> routines = new List<(IEnumerator, float)>();
+        static readonly List<(MonoBehaviour owner, IEnumerator routine, float resumeAt)> routines = new List<(MonoBehaviour, IEnumerator, float)>();
         internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
         static string sceneToLoad;
         static float now;
@@ -47,7 +47,8 @@ namespace UnityEngine
             foreach (MonoBehaviour b in Behaviours())
                 if (b.started && b.isActiveAndEnabled) Send(b, "Update");
             foreach (var r in routines.ToArray())
-                if (r.resumeAt <= now + 1e-6f) { routines.Remove(r); Step(r.routine); }
+                if (!r.owner || !r.owner.gameObject.activeInHierarchy) routines.Remove(r);
+                else if (r.resumeAt <= now + 1e-6f) { routines.Remove(r); Step(r.owner, r.routine); }
             foreach (var d in doomed.ToArray())
                 if (d.at <= now + 1e-6f) { doomed.Remove(d); Kill(d.target); }
             if (sceneToLoad != null) OpenScene(sceneToLoad);
@@ -172,16 +173,16 @@ namespace UnityEngine
 
         static void Start(MonoBehaviour b)
         {
-            if (Send(b, "Start") is IEnumerator routine) Step(routine);
+            if (Send(b, "Start") is IEnumerator routine) Step(b, routine);
         }
 
-        static void Step(IEnumerator routine)
+        static void Step(MonoBehaviour owner, IEnumerator routine)
         {
             try
             {
                 if (!routine.MoveNext()) return;
                 float wait = routine.Current is WaitForSeconds w ? w.seconds : 0f;
-                routines.Add((routine, now + wait));
+                routines.Add((owner, routine, now + wait));
             }
             catch (Exception e) { Report(e); }
         }
