@@ -26,7 +26,7 @@ public class finalizarEstagios : MonoBehaviour
     {
         if (cronometro.GetComponent<cronometro>().getTempoCronometro() <= 0)
         {
-            SceneManager.LoadScene("pontuacaoDosEstagios");
+            cronometro.GetComponent<mudancaDeCenario>().sairDaArenaInfinityParaPontuacoes();
         }
         else if (player.GetComponent<status>().hp <= 0)
         {

@@ -218,16 +218,14 @@ public class formulaDano : MonoBehaviour {
 //ATAQUES DE VOADOR
         if (tipoDoAtaque == "Voador")
         {
-            // The match is on the exact string, so an enemy type must be spelled exactly as
-            // written here to count.
-            if (tipo1DoInimigo == "Grama" || tipo1DoInimigo == "Lutador" || tipo1DoInimigo == "Inseto" || tipo1DoInimigo == "Terra")
+            if (tipo1DoInimigo == "Planta" || tipo1DoInimigo == "Lutador" || tipo1DoInimigo == "Inseto" || tipo1DoInimigo == "Terra")
             {
                 return 2;
             }
         }
         if (tipoDoAtaque == "Voador")
         {
-            if (tipo2DoInimigo == "Grama" || tipo2DoInimigo == "Lutador" || tipo2DoInimigo == "Inseto" || tipo2DoInimigo == "Terra")
+            if (tipo2DoInimigo == "Planta" || tipo2DoInimigo == "Lutador" || tipo2DoInimigo == "Inseto" || tipo2DoInimigo == "Terra")
             {
                 return 2;
             }
@@ -348,7 +346,7 @@ public class formulaDano : MonoBehaviour {
     /// scales the result to between 85% and 100%.
     /// </summary>
     public float dano(int nivel, float statusDanoDoAtaque, float statusDeAtqMonstro, float statusDeDefMonstroOposto, 
-        float numeroAleatorioEntre85e100, string tipoDoAtaque, string tipo1DoInimigo, string tipo2DoInimigo, string tipo1DoUsuario, string tipo2DoUsuario)
+        float numeroAleatorioEntre85e100, string tipoDoAtaque, string tipo1DoUsuario, string tipo2DoUsuario, string tipo1DoInimigo, string tipo2DoInimigo)
     {
 //Stab = Aumento do ataque base em 1.5
 //Vantagem = Aumento, dependendo da efetividade do ataque, entre 0 e 2 do ataque base

@@ -34,10 +34,9 @@ public class gerarInimigoAleatorio : MonoBehaviour
         // The level is read per creature: the key is "nivel" plus the selected creature's index,
         // so index 3 reads "nivel3". A missing key reads as 0 and lands in the lowest tier.
         nivelDoPlayer=PlayerPrefs.GetInt("nivel"+PlayerPrefs.GetInt("mmSelecionado"));
-        // The int overload of Random.Range excludes the upper bound, so this yields a whole number
-        // from 1 to 99. Every "<" threshold below is compared against that integer, so 1.5f
-        // matches only the roll 1, which gives the rare branch a 1-in-99 chance.
-        aleatorio = UnityEngine.Random.Range(1,100);
+        // The float overload of Random.Range yields any value from 1 to 100, so the fractional
+        // bounds below (1.5f for the rare branch, 99.8f for the legendary one) can be reached.
+        aleatorio = UnityEngine.Random.Range(1f,100f);
         
         // Tiers are checked from highest to lowest, so their order matters: 100 and up, then 11 to
         // 99, then 6 to 10, then everything else. Reordering them would let a lower tier capture

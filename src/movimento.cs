@@ -248,7 +248,7 @@ public class movimento : MonoBehaviour {
 			animeAtivo = animeBeedrill;
 		}else if(mineMonster == "Pidgey"){
 			animeAtivo = animePidgey;
-		}else if(mineMonster == "pidgeotto"){
+		}else if(mineMonster == "Pidgeotto"){
 			animeAtivo = animePidgeotto;
 		}else if(mineMonster == "Pidgeot"){
 			animeAtivo = animePidgeot;

@@ -22,7 +22,7 @@ public class penalidade : MonoBehaviour {
 		if(SceneManager.GetActiveScene().name == "arenaInfinity" && definirPenalidade == 1 && objtPenalidade.activeSelf == false){
 			txtPenalidade.text = "Penalidade de 25% nos status.\nMotivo:" + 
 				((PlayerPrefs.GetInt("penalidadeTriste" + PlayerPrefs.GetInt("mmSelecionado")) == 1) ? " Triste":string.Empty) +
-					((PlayerPrefs.GetInt("penalidadeTriste" + PlayerPrefs.GetInt("mmSelecionado")) == 1) ? " Sono":string.Empty) +
+					((PlayerPrefs.GetInt("penalidadeSono" + PlayerPrefs.GetInt("mmSelecionado")) == 1) ? " Sono":string.Empty) +
 					((PlayerPrefs.GetInt("penalidadeFome" + PlayerPrefs.GetInt("mmSelecionado")) == 1) ? " Fome":string.Empty);
 
 			objtPenalidade.SetActive(true);

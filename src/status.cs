@@ -1067,10 +1067,10 @@ public class status : MonoBehaviour {
 			tipo1 = "Dragao";
 			tipo2 = "Voador";
 		} else if (mineMonster == "Mewtwo") {
-			tipo1 = "Psichico";
+			tipo1 = "Psiquico";
 			tipo2 = string.Empty;
 		} else if (mineMonster == "Mew") {
-			tipo1 = "Psichico";
+			tipo1 = "Psiquico";
 			tipo2 = string.Empty;
 		}
 		//Tipos

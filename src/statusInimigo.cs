@@ -487,8 +487,7 @@ public class statusInimigo : MonoBehaviour {
     }
 
     /// <summary>
-    /// Type names are compared as strings elsewhere, so spelling variants such as "Venenosa" will
-    /// not match "Venenoso". Unknown names leave both types null.
+    /// Type names are compared as strings elsewhere. Unknown names leave both types null.
     /// </summary>
     private void atribuirTipo() {
         if (mineMonster == "Bulbasaur") {
@@ -534,7 +533,7 @@ public class statusInimigo : MonoBehaviour {
         } else if (mineMonster == "Gastly") {
             tipo1 = "Fantasma"; tipo2 = "Venenoso";
         } else if (mineMonster == "Haunter") {
-            tipo1 = "Fantasma"; tipo2 = "Venenosa";
+            tipo1 = "Fantasma"; tipo2 = "Venenoso";
         } else if (mineMonster == "Gengar") {
             tipo1 = "Fantasma"; tipo2 = "Venenoso";
         } else if (mineMonster == "Cubone") {
@@ -572,9 +571,9 @@ public class statusInimigo : MonoBehaviour {
         } else if (mineMonster == "Dragonite") {
             tipo1 = "Dragao"; tipo2 = "Voador";
         } else if (mineMonster == "Mewtwo") {
-            tipo1 = "Psichico"; tipo2 = string.Empty;
+            tipo1 = "Psiquico"; tipo2 = string.Empty;
         } else if (mineMonster == "Mew") {
-            tipo1 = "Psichico"; tipo2 = string.Empty;
+            tipo1 = "Psiquico"; tipo2 = string.Empty;
         }
     }
 
