@@ -443,6 +443,7 @@ public class ArenaTests
     [InlineData("Mewtwo", "Psiquico", "")]
     public void InimigoTemOsTiposDasRegras(string especie, string tipo1, string tipo2)
     {
+        // Haunter is in no tier of the draw, so the species is set on the generator as in the editor.
         Cena.Abrir("arenaInfinity");
         new GameObject("vidaInimigo") { tag = "vidaInimigo" }.AddComponent<Image>();
         new GameObject("respaw") { tag = "respaw" }.AddComponent<respawMineMonsterInfinityArena>();
@@ -481,20 +482,21 @@ public class ArenaTests
     }
 
     [Theory]
-    [InlineData(1, 99.8f, 100f, 91, 101, "Mew")]
-    [InlineData(150, 99.8f, 100f, 0, 26, "Articuno")]
-    [InlineData(8, 1f, 1.5f, 0, 5, "Dratini")]
-    [InlineData(8, 1f, 1.5f, 95, 100, "Scyther")]
-    public void RarosELendariosTambemSaem(int nivel, float de, float ate, int de2, int ate2, string especie)
+    [InlineData(1, false, 91, 101, "Mew")]
+    [InlineData(150, false, 0, 26, "Articuno")]
+    [InlineData(8, true, 0, 5, "Dratini")]
+    [InlineData(50, true, 95, 100, "Scyther")]
+    public void RarosELendariosTambemSaem(int nivel, bool raro, int de, int ate, string especie)
     {
         Cena.Abrir("arenaInfinity");
         PlayerPrefs.SetInt("nivel0", nivel);
         var g = Cena.Criar<gerarInimigoAleatorio>("enemy");
+        // The first draw picks the rare (below 1.5) or legendary (from 99.8) branch, the second the species.
         Semente(() =>
         {
-            if (!Entre(de, ate)) return false;
-            int v = ate < 2 ? (int)(UnityEngine.Random.Range(0f, 1f) * 100) : UnityEngine.Random.Range(0, 101);
-            return v >= de2 && v < ate2;
+            if (!(raro ? Entre(1, 1.5f) : Entre(99.8f, 100))) return false;
+            int v = raro ? (int)(UnityEngine.Random.Range(0f, 1f) * 100) : UnityEngine.Random.Range(0, 101);
+            return v >= de && v < ate;
         });
         Cena.Quadros(1);
         Assert.Equal(especie, g.mineMonster);
