@@ -95,7 +95,7 @@ public class criarMonstro : MonoBehaviour {
 			criarTauros ();
 		} else if (aleatorio < 0.95f && aleatorio >= 0.75f) {
 			criarPinsir ();
-		} else if (aleatorio < 1f && aleatorio >= 0.95f) {
+		} else if (aleatorio <= 1f && aleatorio >= 0.95f) {
 			criarScyther ();
 		}
 	}

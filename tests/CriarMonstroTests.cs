@@ -85,6 +85,12 @@ public class CriarMonstroTests
         foreach (var faixa in Comuns)
             Assert.InRange(contagem.GetValueOrDefault(faixa.Key) / (double)n, faixa.Value - 0.01, faixa.Value + 0.01);
         Assert.InRange(Raros.Sum(r => contagem.GetValueOrDefault(r)) / (double)n, 0.006, 0.014);
+
+        // Random.Range(0f, 1f) includes 1: this seed draws 0.99 or more, then exactly 1 in the rare table.
+        UnityEngine.Random.InitState(225956467);
+        PlayerPrefs.DeleteKey("mineMonster1");
+        c.selecionarPokemonInicial();
+        Assert.Equal("Scyther", PlayerPrefs.GetString("mineMonster1"));
     }
 
     [Fact]
