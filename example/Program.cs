@@ -76,7 +76,6 @@ static class Program
         vip v = slot1.AddComponent<vip>();
         slot1.AddComponent<fixarStatus>();
         mover.mm = st.mm = 1;
-        mover.speed = 1;
         mover.txtInfoNivel = Novo<Text>("txtInfoNivel");
         mover.txtExp = Novo<Text>("txtExp");
         mover.txtSono = Novo<Text>("txtSono");
