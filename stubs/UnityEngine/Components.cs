@@ -36,9 +36,7 @@ namespace UnityEngine
 
     public class Material : Object
     {
-        public Vector2 textureOffset;
-
-        public void SetTextureOffset(string name, Vector2 value) { textureOffset = value; }
+        public void SetTextureOffset(string name, Vector2 value) { }
     }
 
     public class Renderer : Component

@@ -17,8 +17,5 @@ namespace UnityEngine.UI
         public float fillAmount = 1f;
     }
 
-    public class Scrollbar : Behaviour
-    {
-        public float value;
-    }
+    public class Scrollbar : Behaviour { }
 }
