@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's built-in components and assets that the scripts use (Animator,
 // Rigidbody2D, Collider2D, BoxCollider2D, Collision2D, Renderer, Material, AudioSource, Sprite).
 // Not the engine: there is no physics, rendering or sound; each keeps what the scripts set so that
-// it can be read back.
+// it can be read back (a texture offset is only taken).
 using System.Collections.Generic;
 
 namespace UnityEngine
