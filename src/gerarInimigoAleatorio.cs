@@ -83,7 +83,7 @@ public class gerarInimigoAleatorio : MonoBehaviour
                 mineMonster="Gastly";
             }else if(aleatorio<99.8f){
                 mineMonster="Cubone";
-            }else if(aleatorio<100){
+            }else if(aleatorio<=100){
                 gerarLendario();
             }
 
@@ -126,7 +126,7 @@ public class gerarInimigoAleatorio : MonoBehaviour
                 mineMonster="Gastly";
             }else if(aleatorio<99.8f){
                 mineMonster="Cubone";
-            }else if(aleatorio<100){
+            }else if(aleatorio<=100){
                 gerarLendario();
             }
         }else if(nivelDoPlayer>5){
@@ -166,7 +166,7 @@ public class gerarInimigoAleatorio : MonoBehaviour
                 mineMonster="Gastly";
             }else if(aleatorio<99.8f){
                 mineMonster="Cubone";
-            }else if(aleatorio<100){
+            }else if(aleatorio<=100){
                 gerarLendario();
             }
         }else{
@@ -190,7 +190,7 @@ public class gerarInimigoAleatorio : MonoBehaviour
                 mineMonster="Squirtle";
             }else if(aleatorio<99.8f){
                 mineMonster="Gastly";
-            }else if(aleatorio<100){
+            }else if(aleatorio<=100){
                 gerarLendario();
             }
         }
@@ -347,7 +347,7 @@ private void gerarRaro(){
             mineMonster="Tauros";
         }else if(aleatorio<0.95f && aleatorio>=0.75f){
             mineMonster="Pinsir";
-        }else if(aleatorio<1.00f && aleatorio>=0.95f){
+        }else if(aleatorio<=1.00f && aleatorio>=0.95f){
             mineMonster="Scyther";
         }
 }

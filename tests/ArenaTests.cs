@@ -486,15 +486,17 @@ public class ArenaTests
     [InlineData(150, false, 0, 26, "Articuno")]
     [InlineData(8, true, 0, 5, "Dratini")]
     [InlineData(50, true, 95, 100, "Scyther")]
-    public void RarosELendariosTambemSaem(int nivel, bool raro, int de, int ate, string especie)
+    [InlineData(12, false, 91, 101, "Mew", true)]
+    public void RarosELendariosTambemSaem(int nivel, bool raro, int de, int ate, string especie, bool topo = false)
     {
         Cena.Abrir("arenaInfinity");
         PlayerPrefs.SetInt("nivel0", nivel);
         var g = Cena.Criar<gerarInimigoAleatorio>("enemy");
-        // The first draw picks the rare (below 1.5) or legendary (from 99.8) branch, the second the species.
+        // The first draw picks the rare (below 1.5) or legendary (from 99.8, or exactly the top
+        // roll of 100) branch, the second the species.
         Semente(() =>
         {
-            if (!(raro ? Entre(1, 1.5f) : Entre(99.8f, 100))) return false;
+            if (!(topo ? UnityEngine.Random.Range(1f, 100f) == 100 : raro ? Entre(1, 1.5f) : Entre(99.8f, 100))) return false;
             int v = raro ? (int)(UnityEngine.Random.Range(0f, 1f) * 100) : UnityEngine.Random.Range(0, 101);
             return v >= de && v < ate;
         });
