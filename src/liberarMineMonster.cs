@@ -153,6 +153,48 @@ public class liberarMineMonster : MonoBehaviour {
         PlayerPrefs.SetFloat("spcDef" + mm, PlayerPrefs.GetFloat("spcDef" + mmAtivo));
         PlayerPrefs.SetFloat("agi" + mm, PlayerPrefs.GetFloat("agi" + mmAtivo));
 
+        PlayerPrefs.SetString("nick" + mm, PlayerPrefs.GetString("nick" + mmAtivo));
+        PlayerPrefs.SetString("ataque1" + mm, PlayerPrefs.GetString("ataque1" + mmAtivo));
+        PlayerPrefs.SetString("ataque2" + mm, PlayerPrefs.GetString("ataque2" + mmAtivo));
+        PlayerPrefs.SetString("ataque3" + mm, PlayerPrefs.GetString("ataque3" + mmAtivo));
+        PlayerPrefs.SetString("ataque4" + mm, PlayerPrefs.GetString("ataque4" + mmAtivo));
+
+        PlayerPrefs.SetInt("bolaDeFogo" + mm, PlayerPrefs.GetInt("bolaDeFogo" + mmAtivo));
+        PlayerPrefs.SetInt("bolha" + mm, PlayerPrefs.GetInt("bolha" + mmAtivo));
+        PlayerPrefs.SetInt("lancarPedra" + mm, PlayerPrefs.GetInt("lancarPedra" + mmAtivo));
+        PlayerPrefs.SetInt("folhaNavalha" + mm, PlayerPrefs.GetInt("folhaNavalha" + mmAtivo));
+        PlayerPrefs.SetInt("bolaEletrica" + mm, PlayerPrefs.GetInt("bolaEletrica" + mmAtivo));
+        PlayerPrefs.SetInt("bolaPsiquica" + mm, PlayerPrefs.GetInt("bolaPsiquica" + mmAtivo));
+        PlayerPrefs.SetInt("bolaNegra" + mm, PlayerPrefs.GetInt("bolaNegra" + mmAtivo));
+        PlayerPrefs.SetInt("ventoDePrata" + mm, PlayerPrefs.GetInt("ventoDePrata" + mmAtivo));
+        PlayerPrefs.SetInt("ossoBumerangue" + mm, PlayerPrefs.GetInt("ossoBumerangue" + mmAtivo));
+        PlayerPrefs.SetInt("megaSoco" + mm, PlayerPrefs.GetInt("megaSoco" + mmAtivo));
+        PlayerPrefs.SetInt("cabecada" + mm, PlayerPrefs.GetInt("cabecada" + mmAtivo));
+        PlayerPrefs.SetInt("golpeDeCorpo" + mm, PlayerPrefs.GetInt("golpeDeCorpo" + mmAtivo));
+        PlayerPrefs.SetInt("rajada" + mm, PlayerPrefs.GetInt("rajada" + mmAtivo));
+        PlayerPrefs.SetInt("tesouraX" + mm, PlayerPrefs.GetInt("tesouraX" + mmAtivo));
+        PlayerPrefs.SetInt("ataqueDeAsa" + mm, PlayerPrefs.GetInt("ataqueDeAsa" + mmAtivo));
+
+        PlayerPrefs.SetFloat("adicionalHp" + mm, PlayerPrefs.GetFloat("adicionalHp" + mmAtivo));
+        PlayerPrefs.SetFloat("adicionalAtq" + mm, PlayerPrefs.GetFloat("adicionalAtq" + mmAtivo));
+        PlayerPrefs.SetFloat("adicionalDef" + mm, PlayerPrefs.GetFloat("adicionalDef" + mmAtivo));
+        PlayerPrefs.SetFloat("adicionalSpcAtq" + mm, PlayerPrefs.GetFloat("adicionalSpcAtq" + mmAtivo));
+        PlayerPrefs.SetFloat("adicionalSpcDef" + mm, PlayerPrefs.GetFloat("adicionalSpcDef" + mmAtivo));
+        PlayerPrefs.SetFloat("adicionalAgi" + mm, PlayerPrefs.GetFloat("adicionalAgi" + mmAtivo));
+        PlayerPrefs.SetFloat("expAtualPraUparAtq" + mm, PlayerPrefs.GetFloat("expAtualPraUparAtq" + mmAtivo));
+        PlayerPrefs.SetFloat("expAtualPraUparDef" + mm, PlayerPrefs.GetFloat("expAtualPraUparDef" + mmAtivo));
+        PlayerPrefs.SetFloat("expAtualPraUparSpcAtq" + mm, PlayerPrefs.GetFloat("expAtualPraUparSpcAtq" + mmAtivo));
+        PlayerPrefs.SetFloat("expAtualPraUparSpcDef" + mm, PlayerPrefs.GetFloat("expAtualPraUparSpcDef" + mmAtivo));
+        PlayerPrefs.SetFloat("expAtualPraUparAgi" + mm, PlayerPrefs.GetFloat("expAtualPraUparAgi" + mmAtivo));
+        PlayerPrefs.SetFloat("sono" + mm, PlayerPrefs.GetFloat("sono" + mmAtivo));
+        PlayerPrefs.SetFloat("fome" + mm, PlayerPrefs.GetFloat("fome" + mmAtivo));
+        PlayerPrefs.SetFloat("triste" + mm, PlayerPrefs.GetFloat("triste" + mmAtivo));
+
+        PlayerPrefs.SetInt("penalidade" + mm, PlayerPrefs.GetInt("penalidade" + mmAtivo));
+        PlayerPrefs.SetInt("penalidadeFome" + mm, PlayerPrefs.GetInt("penalidadeFome" + mmAtivo));
+        PlayerPrefs.SetInt("penalidadeSono" + mm, PlayerPrefs.GetInt("penalidadeSono" + mmAtivo));
+        PlayerPrefs.SetInt("penalidadeTriste" + mm, PlayerPrefs.GetInt("penalidadeTriste" + mmAtivo));
+
         //deletar o seu slot antigo. será subistituido pelo próximo mineMonster da lista, caso exista
         PlayerPrefs.DeleteKey("mm" + mmAtivo);
         
@@ -177,6 +219,48 @@ public class liberarMineMonster : MonoBehaviour {
         PlayerPrefs.DeleteKey("spcAtq" + mmAtivo);
         PlayerPrefs.DeleteKey("spcDef" + mmAtivo);
         PlayerPrefs.DeleteKey("agi" + mmAtivo);
+
+        PlayerPrefs.DeleteKey("nick" + mmAtivo);
+        PlayerPrefs.DeleteKey("ataque1" + mmAtivo);
+        PlayerPrefs.DeleteKey("ataque2" + mmAtivo);
+        PlayerPrefs.DeleteKey("ataque3" + mmAtivo);
+        PlayerPrefs.DeleteKey("ataque4" + mmAtivo);
+
+        PlayerPrefs.DeleteKey("bolaDeFogo" + mmAtivo);
+        PlayerPrefs.DeleteKey("bolha" + mmAtivo);
+        PlayerPrefs.DeleteKey("lancarPedra" + mmAtivo);
+        PlayerPrefs.DeleteKey("folhaNavalha" + mmAtivo);
+        PlayerPrefs.DeleteKey("bolaEletrica" + mmAtivo);
+        PlayerPrefs.DeleteKey("bolaPsiquica" + mmAtivo);
+        PlayerPrefs.DeleteKey("bolaNegra" + mmAtivo);
+        PlayerPrefs.DeleteKey("ventoDePrata" + mmAtivo);
+        PlayerPrefs.DeleteKey("ossoBumerangue" + mmAtivo);
+        PlayerPrefs.DeleteKey("megaSoco" + mmAtivo);
+        PlayerPrefs.DeleteKey("cabecada" + mmAtivo);
+        PlayerPrefs.DeleteKey("golpeDeCorpo" + mmAtivo);
+        PlayerPrefs.DeleteKey("rajada" + mmAtivo);
+        PlayerPrefs.DeleteKey("tesouraX" + mmAtivo);
+        PlayerPrefs.DeleteKey("ataqueDeAsa" + mmAtivo);
+
+        PlayerPrefs.DeleteKey("adicionalHp" + mmAtivo);
+        PlayerPrefs.DeleteKey("adicionalAtq" + mmAtivo);
+        PlayerPrefs.DeleteKey("adicionalDef" + mmAtivo);
+        PlayerPrefs.DeleteKey("adicionalSpcAtq" + mmAtivo);
+        PlayerPrefs.DeleteKey("adicionalSpcDef" + mmAtivo);
+        PlayerPrefs.DeleteKey("adicionalAgi" + mmAtivo);
+        PlayerPrefs.DeleteKey("expAtualPraUparAtq" + mmAtivo);
+        PlayerPrefs.DeleteKey("expAtualPraUparDef" + mmAtivo);
+        PlayerPrefs.DeleteKey("expAtualPraUparSpcAtq" + mmAtivo);
+        PlayerPrefs.DeleteKey("expAtualPraUparSpcDef" + mmAtivo);
+        PlayerPrefs.DeleteKey("expAtualPraUparAgi" + mmAtivo);
+        PlayerPrefs.DeleteKey("sono" + mmAtivo);
+        PlayerPrefs.DeleteKey("fome" + mmAtivo);
+        PlayerPrefs.DeleteKey("triste" + mmAtivo);
+
+        PlayerPrefs.DeleteKey("penalidade" + mmAtivo);
+        PlayerPrefs.DeleteKey("penalidadeFome" + mmAtivo);
+        PlayerPrefs.DeleteKey("penalidadeSono" + mmAtivo);
+        PlayerPrefs.DeleteKey("penalidadeTriste" + mmAtivo);
     }
     
     private void deletarEDesativarMineMonster(int mm)
@@ -223,6 +307,34 @@ public class liberarMineMonster : MonoBehaviour {
             PlayerPrefs.DeleteKey("bolaNegra" + mm);
             PlayerPrefs.DeleteKey("ventoDePrata" + mm);
             PlayerPrefs.DeleteKey("ossoBumerangue" + mm);
+            PlayerPrefs.DeleteKey("megaSoco" + mm);
+            PlayerPrefs.DeleteKey("cabecada" + mm);
+            PlayerPrefs.DeleteKey("golpeDeCorpo" + mm);
+            PlayerPrefs.DeleteKey("rajada" + mm);
+            PlayerPrefs.DeleteKey("tesouraX" + mm);
+            PlayerPrefs.DeleteKey("ataqueDeAsa" + mm);
+
+            PlayerPrefs.DeleteKey("nick" + mm);
+
+            PlayerPrefs.DeleteKey("adicionalHp" + mm);
+            PlayerPrefs.DeleteKey("adicionalAtq" + mm);
+            PlayerPrefs.DeleteKey("adicionalDef" + mm);
+            PlayerPrefs.DeleteKey("adicionalSpcAtq" + mm);
+            PlayerPrefs.DeleteKey("adicionalSpcDef" + mm);
+            PlayerPrefs.DeleteKey("adicionalAgi" + mm);
+            PlayerPrefs.DeleteKey("expAtualPraUparAtq" + mm);
+            PlayerPrefs.DeleteKey("expAtualPraUparDef" + mm);
+            PlayerPrefs.DeleteKey("expAtualPraUparSpcAtq" + mm);
+            PlayerPrefs.DeleteKey("expAtualPraUparSpcDef" + mm);
+            PlayerPrefs.DeleteKey("expAtualPraUparAgi" + mm);
+            PlayerPrefs.DeleteKey("sono" + mm);
+            PlayerPrefs.DeleteKey("fome" + mm);
+            PlayerPrefs.DeleteKey("triste" + mm);
+
+            PlayerPrefs.DeleteKey("penalidade" + mm);
+            PlayerPrefs.DeleteKey("penalidadeFome" + mm);
+            PlayerPrefs.DeleteKey("penalidadeSono" + mm);
+            PlayerPrefs.DeleteKey("penalidadeTriste" + mm);
 
             if (mm == 1)
             {

@@ -434,6 +434,9 @@ public class SistemasDaFazendaTests
     {
         Fazenda f = AbrirFazenda();
         Criatura(2, "Pidgey");
+        PlayerPrefs.SetFloat("adicionalAtq2", 9);
+        PlayerPrefs.SetInt("rajada2", 1);
+        PlayerPrefs.SetString("ataque12", "rajada");
         liberarMineMonster l = Liberacao(f, 2);
         Cena.Quadros(2);
         Assert.True(f.slots[1].activeSelf);
@@ -458,6 +461,15 @@ public class SistemasDaFazendaTests
         Assert.False(l.painelDeLiberacao.activeSelf);
         Assert.False(l.canvasMenuDeStatus.activeSelf);
         Cena.Quadros(1);
+
+        // A Pidgey captured into the freed slot inherits no bonus or penalty and learns its move.
+        new GameObject("captura").AddComponent<criarMonstrosAdicionais>().criarPidgey();
+        f = Recarregar();
+        f.Status(2).abrirStatus();
+        Cena.Quadros(1);
+        Assert.Equal("35(+0)", f.Status(2).txtAtq.text);
+        f.stamina.GetComponent<liberarAtaque>().liberarAtaquePorLevel("Pidgey", 9, 2);
+        Assert.Equal("rajada", PlayerPrefs.GetString("ataque12"));
     }
 
     [Fact]
@@ -477,7 +489,12 @@ public class SistemasDaFazendaTests
     public void LiberarOSlot1PoeAOutraCriaturaNoSlot1()
     {
         Fazenda f = AbrirFazenda();
-        Criatura(3, "Pidgey");
+        Criatura(3, "Gastly");
+        PlayerPrefs.SetString("nick3", "Sombra");
+        PlayerPrefs.SetString("ataque13", "bolaNegra");
+        PlayerPrefs.SetInt("bolaNegra3", 1);
+        PlayerPrefs.SetFloat("adicionalAtq3", 5);
+        PlayerPrefs.SetFloat("fome3", 80);
         liberarMineMonster l = Liberacao(f, 1);
         Cena.Quadros(2);
         l.definirMineMonsterParaLiberar();
@@ -487,10 +504,17 @@ public class SistemasDaFazendaTests
 
         f = Recarregar();
         Assert.True(f.slots[0].activeSelf);
-        Assert.Equal("Pidgey", f.Mover(1).mineMonster);
-        Assert.Equal("Pidgey", f.Status(1).mineMonster);
+        Assert.Equal("Gastly", f.Mover(1).mineMonster);
+        Assert.Equal("Gastly", f.Status(1).mineMonster);
+        Assert.Equal("Sombra", PlayerPrefs.GetString("nick1"));
+        Assert.Equal("bolaNegra", PlayerPrefs.GetString("ataque11"));
+        Assert.Equal(1, PlayerPrefs.GetInt("bolaNegra1"));
+        Assert.Equal(5, f.Status(1).adicionalAtq);
+        Assert.Equal(80, (int)f.Mover(1).getFome());
         Assert.False(f.slots[2].activeSelf);
         Assert.Equal(0, PlayerPrefs.GetInt("mm3"));
+        Assert.Equal("", PlayerPrefs.GetString("nick3") + PlayerPrefs.GetString("ataque13"));
+        Assert.Equal(0, PlayerPrefs.GetInt("bolaNegra3") + PlayerPrefs.GetFloat("adicionalAtq3") + PlayerPrefs.GetFloat("fome3"));
     }
 
     // 5. Sound, music, exit, scene changes
