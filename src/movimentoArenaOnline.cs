@@ -54,9 +54,21 @@ public class movimentoArenaOnline : MonoBehaviour {
     public Animator animeGengar;
     public Animator animeCubone;
     public Animator animeMarowak;
+    public Animator animeKengaskan;
+    public Animator animeScyther;
+    public Animator animePinsir;
+    public Animator animeTauros;
+    public Animator animeOmanyte;
+    public Animator animeOmastar;
+    public Animator animeKabuto;
+    public Animator animeKabutops;
+    public Animator animeSnorlax;
     public Animator animeArticuno;
     public Animator animeZapdos;
     public Animator animeMoltres;
+    public Animator animeDratini;
+    public Animator animeDragonair;
+    public Animator animeDragonite;
     public Animator animeMewtwo;
     public Animator animeMew;
 
@@ -346,6 +358,42 @@ public class movimentoArenaOnline : MonoBehaviour {
         {
             animeAtivo = animeMarowak;
         }
+        else if (mineMonster == "kengaskan")
+        {
+            animeAtivo = animeKengaskan;
+        }
+        else if (mineMonster == "scyther")
+        {
+            animeAtivo = animeScyther;
+        }
+        else if (mineMonster == "pinsir")
+        {
+            animeAtivo = animePinsir;
+        }
+        else if (mineMonster == "tauros")
+        {
+            animeAtivo = animeTauros;
+        }
+        else if (mineMonster == "omanyte")
+        {
+            animeAtivo = animeOmanyte;
+        }
+        else if (mineMonster == "omastar")
+        {
+            animeAtivo = animeOmastar;
+        }
+        else if (mineMonster == "kabuto")
+        {
+            animeAtivo = animeKabuto;
+        }
+        else if (mineMonster == "kabutops")
+        {
+            animeAtivo = animeKabutops;
+        }
+        else if (mineMonster == "snorlax")
+        {
+            animeAtivo = animeSnorlax;
+        }
         else if (mineMonster == "articuno")
         {
             animeAtivo = animeArticuno;
@@ -357,6 +405,18 @@ public class movimentoArenaOnline : MonoBehaviour {
         else if (mineMonster == "moltres")
         {
             animeAtivo = animeMoltres;
+        }
+        else if (mineMonster == "dratini")
+        {
+            animeAtivo = animeDratini;
+        }
+        else if (mineMonster == "dragonair")
+        {
+            animeAtivo = animeDragonair;
+        }
+        else if (mineMonster == "dragonite")
+        {
+            animeAtivo = animeDragonite;
         }
         else if (mineMonster == "mewtwo")
         {

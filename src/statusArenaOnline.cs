@@ -1140,6 +1140,60 @@ public class statusArenaOnline : MonoBehaviour {
 				tipo2 = string.Empty;
 			}
 
+			else if(mineMonster == "kengaskan")
+			{
+				tipo1 = "Normal";
+				tipo2 = string.Empty;
+			}
+
+			else if(mineMonster == "scyther")
+			{
+				tipo1 = "Inseto";
+				tipo2 = string.Empty;
+			}
+
+			else if(mineMonster == "pinsir")
+			{
+				tipo1 = "Inseto";
+				tipo2 = string.Empty;
+			}
+
+			else if(mineMonster == "tauros")
+			{
+				tipo1 = "Normal";
+				tipo2 = string.Empty;
+			}
+
+			else if(mineMonster == "omanyte")
+			{
+				tipo1 = "Pedra";
+				tipo2 = "Agua";
+			}
+
+			else if(mineMonster == "omastar")
+			{
+				tipo1 = "Pedra";
+				tipo2 = "Agua";
+			}
+
+			else if(mineMonster == "kabuto")
+			{
+				tipo1 = "Pedra";
+				tipo2 = "Agua";
+			}
+
+			else if(mineMonster == "kabutops")
+			{
+				tipo1 = "Pedra";
+				tipo2 = "Agua";
+			}
+
+			else if(mineMonster == "snorlax")
+			{
+				tipo1 = "Normal";
+				tipo2 = string.Empty;
+			}
+
 			else if(mineMonster == "articuno")
 			{
 				tipo1 = "Gelo";
@@ -1155,6 +1209,24 @@ public class statusArenaOnline : MonoBehaviour {
 			else if(mineMonster == "moltres")
 			{
 				tipo1 = "Fogo";
+				tipo2 = "Voador";
+			}
+
+			else if(mineMonster == "dratini")
+			{
+				tipo1 = "Dragao";
+				tipo2 = string.Empty;
+			}
+
+			else if(mineMonster == "dragonair")
+			{
+				tipo1 = "Dragao";
+				tipo2 = string.Empty;
+			}
+
+			else if(mineMonster == "dragonite")
+			{
+				tipo1 = "Dragao";
 				tipo2 = "Voador";
 			}
 

@@ -142,6 +142,34 @@ public class ArenaOnlineTests
     }
 
     [Fact]
+    public void EspeciesRarasTemAnimadorETipoELutam()
+    {
+        Cena.Abrir("arenaOnline");
+        recompensaArenaOnline recompensa = Cena.Criar<recompensaArenaOnline>();
+        Rotulo("txtVida1");
+        Rotulo("txtVida2");
+        Guardar(3, "Scyther", 10, 2, 70, 110, 80);
+        Guardar(6, "Dragonair", 10, 2, 61, 84, 65);
+        PlayerPrefs.SetInt("mmSelecionado", 3);
+        GameObject p1 = Lutador("player1", -1, recompensa.gameObject);
+        Cena.Quadros(1);
+        PlayerPrefs.SetInt("mmSelecionado", 6);
+        GameObject p2 = Lutador("player2", 1, recompensa.gameObject);
+        Cena.Quadros(1);
+
+        movimentoArenaOnline m1 = p1.GetComponent<movimentoArenaOnline>(), m2 = p2.GetComponent<movimentoArenaOnline>();
+        statusArenaOnline s1 = p1.GetComponent<statusArenaOnline>(), s2 = p2.GetComponent<statusArenaOnline>();
+        Assert.Same(m1.animeScyther, m1.animeAtivo);
+        Assert.Same(m2.animeDragonair, m2.animeAtivo);
+        Assert.Equal(("Inseto", ""), (s1.getTipo1(), s1.getTipo2()));
+        Assert.Equal(("Dragao", ""), (s2.getTipo1(), s2.getTipo2()));
+
+        Host.Touch(p1, p2);
+        Cena.Quadros(2);
+        Assert.True(m1.animeAtivo.GetBool("dormindo") && m2.animeAtivo.GetBool("dormindo"));
+    }
+
+    [Fact]
     public void SomasJuntamBaseEAdicionalEEvoluirSomaOsGanhosDaEspecie()
     {
         Cena.Abrir("arenaOnline");
