@@ -462,7 +462,7 @@ public class SistemasDaFazendaTests
         Assert.False(l.canvasMenuDeStatus.activeSelf);
         Cena.Quadros(1);
 
-        // A Pidgey captured into the freed slot inherits no bonus or penalty and learns its move.
+        // A Pidgey captured into the freed slot inherits no bonus and learns its move.
         new GameObject("captura").AddComponent<criarMonstrosAdicionais>().criarPidgey();
         f = Recarregar();
         f.Status(2).abrirStatus();
@@ -513,8 +513,11 @@ public class SistemasDaFazendaTests
         Assert.Equal(80, (int)f.Mover(1).getFome());
         Assert.False(f.slots[2].activeSelf);
         Assert.Equal(0, PlayerPrefs.GetInt("mm3"));
-        Assert.Equal("", PlayerPrefs.GetString("nick3") + PlayerPrefs.GetString("ataque13"));
-        Assert.Equal(0, PlayerPrefs.GetInt("bolaNegra3") + PlayerPrefs.GetFloat("adicionalAtq3") + PlayerPrefs.GetFloat("fome3"));
+        Assert.Equal("", PlayerPrefs.GetString("nick3"));
+        Assert.Equal("", PlayerPrefs.GetString("ataque13"));
+        Assert.Equal(0, PlayerPrefs.GetInt("bolaNegra3"));
+        Assert.Equal(0, PlayerPrefs.GetFloat("adicionalAtq3"));
+        Assert.Equal(0, PlayerPrefs.GetFloat("fome3"));
     }
 
     // 5. Sound, music, exit, scene changes
