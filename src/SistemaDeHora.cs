@@ -20,8 +20,8 @@ public class SistemaDeHora : MonoBehaviour {
 	private bool estaDeDia;
 
 	/// <summary>
-	/// Captured once when the component is created, so every later save or check in this session
-	/// uses that same moment, not the current time.
+	/// Taken when the component is created and again every frame, so saves and checks use the
+	/// current time.
 	/// </summary>
 	DateTime data = DateTime.Now;
 	private int horaDaPropaganda;
@@ -36,6 +36,10 @@ public class SistemaDeHora : MonoBehaviour {
 		pegarHoraDeEntrada();
 		pegarHorarioDeSaida();
 		calcularQuantoTempoFicouFora();
+	}
+
+	void Update () {
+		data = DateTime.Now;
 	}
 
 	/// <summary>
@@ -142,8 +146,12 @@ public class SistemaDeHora : MonoBehaviour {
 				//se o dia da saída for menor que 30
 				if (horarioDeSaida [0] < 30) {
 					// Treats every month as 30 days, e.g. exit day 28, entry day 2 gives (2 + 2)
-					// days = 345600 seconds; hours are ignored in this branch.
-					segundosForaDoJogo += ((30 - horarioDeSaida [0]) + horarioDeEntrada [0]) * 24 * 60 * 60;
+					// days = 345600 seconds, capped at five days; hours are ignored in this branch.
+					if (((30 - horarioDeSaida [0]) + horarioDeEntrada [0]) < 5) {
+						segundosForaDoJogo += ((30 - horarioDeSaida [0]) + horarioDeEntrada [0]) * 24 * 60 * 60;
+					} else {
+						segundosForaDoJogo += 5 * 24 * 60 * 60;
+					}
 				} else {
 					//se a entrada com o mês que passou for menor que 5 (5 dias)
 					if ((horarioDeEntrada [0] + (30 - horarioDeSaida [0])) < 5) {
@@ -184,11 +192,11 @@ public class SistemaDeHora : MonoBehaviour {
 				//vai em cima das contas de cima
 				//se a hora da saída for maior que a da entrada
 				if (horarioDeEntrada [1] < horarioDeSaida [1]) {
-					// Adds a full 24 hours on top of the day count, e.g. exit day 3 at 20h, entry
-					// day 4 at 8h gives 86400 + 12 * 3600 = 129600 seconds.
-					segundosForaDoJogo += ((24 - (horarioDeSaida [1] - horarioDeEntrada [1])) * 60 * 60);
+					// Takes the hours back off the day count, e.g. exit day 3 at 20h, entry day 4
+					// at 8h gives 86400 - 12 * 3600 = 43200 seconds.
+					segundosForaDoJogo -= (horarioDeSaida [1] - horarioDeEntrada [1]) * 60 * 60;
 				} else {
-					segundosForaDoJogo += (24 + (horarioDeEntrada [1] - horarioDeSaida [1])) * 60 * 60;
+					segundosForaDoJogo += (horarioDeEntrada [1] - horarioDeSaida [1]) * 60 * 60;
 				}
 				
 				//se o MINUTO da saida for menor que a do MINUTO da entrada
@@ -281,7 +289,7 @@ public class SistemaDeHora : MonoBehaviour {
 			} else if((minutoDaPropaganda + 10) > 60){
 				//se a conta do minuto da propaganda a 60 com o 10 do tempo maior que o minuto atual do jogo
 				//Ex: propaganda = 55, jogo atual = 10
-				if(((10)-(60-minutoDaPropaganda)) < data.Minute)
+				if(horaDaPropaganda + 1 == data.Hour && ((10)-(60-minutoDaPropaganda)) < data.Minute)
 				{
 					guardarMinutoDaPropaganda();
 					return true;
@@ -290,7 +298,7 @@ public class SistemaDeHora : MonoBehaviour {
 				}
 			//se o minuto da propaganda + 10 for igual a 60
 			} else {
-				if(10 < data.Minute)
+				if(horaDaPropaganda + 1 == data.Hour && 10 < data.Minute)
 				{
 					guardarMinutoDaPropaganda();
 					return true;

@@ -262,7 +262,7 @@ public class Comida : MonoBehaviour
 
         // The other foods roll only inside this outer chance, and each is independent, so one call
         // can add several foods. Carrot, for example, ends up at about 3.5% × 25% ≈ 0.9%.
-        if (UnityEngine.Random.Range(0, 101) < 3.5f) //chance de gerar outras comidas
+        if (UnityEngine.Random.Range(0f, 100f) < 3.5f) //chance de gerar outras comidas
         {
             if (UnityEngine.Random.Range(0, 101) < 25f) //25% de chance de gerar cenoura 
             {

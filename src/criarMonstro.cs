@@ -10,8 +10,7 @@ public class criarMonstro : MonoBehaviour {
 	public InputField entradaDoNick;
 	float aleatorio;
 	/// <summary>
-	/// This is captured once, when the component is created, so salvarHoraDeSaida stores that
-	/// moment rather than the moment it is called.
+	/// Taken again in salvarHoraDeSaida, so the stored exit time is the moment it is called.
 	/// </summary>
 	System.DateTime data = System.DateTime.Now;
 	// Use this for initialization
@@ -34,6 +33,7 @@ public class criarMonstro : MonoBehaviour {
 	/// Day, hour, minute and second are stored as separate integers; month and year are not stored.
 	/// </summary>
 	public void salvarHoraDeSaida() {
+		data = System.DateTime.Now;
 		PlayerPrefs.SetInt ("diaSaida", data.Day);
 		PlayerPrefs.SetInt ("horaSaida", data.Hour);
 		PlayerPrefs.SetInt ("minutoSaida", data.Minute);

@@ -13,8 +13,8 @@ public class criarMonstrosAdicionais : MonoBehaviour
     /// </summary>
     private int mm;
     /// <summary>
-    /// True once all six slots were found occupied. It is read right after verificarCheio and gates
-    /// every write in this class.
+    /// True when the last verificarCheio found all six slots occupied. It is read right after
+    /// verificarCheio and gates every write in this class.
     /// </summary>
     private bool cheio;
 
@@ -972,10 +972,11 @@ public class criarMonstrosAdicionais : MonoBehaviour
     /// Scans the slots in order 1 to 6 and stops at the first one whose "mm" flag is 0. An absent
     /// key reads as 0, so a slot that was never used counts as free. Example: if slots 1 and 2 hold
     /// creatures and slot 3 does not, mm becomes 3. If all six flags are nonzero, mm keeps its
-    /// earlier value and cheio is set.
+    /// earlier value and cheio is set; otherwise cheio is cleared.
     /// </summary>
     private void verificarCheio()
     {
+        cheio = false;
         // The lowest free slot always wins, so a gap left by a cleared slot is filled before any
         // higher slot.
         if (PlayerPrefs.GetInt("mm1") == 0)

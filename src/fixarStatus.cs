@@ -32,10 +32,10 @@ public class fixarStatus : MonoBehaviour {
 				mineMonster = PlayerPrefs.GetString ("mineMonster" + k);
 				contadorMM = k;
 				// PlayerPrefs.GetFloat returns 0 for a key that was never saved, so 0 counts as
-				// missing. A stored value of exactly 0 also matches, current hp included. In that
-				// case all six stats and hpMax are overwritten with species values, not just the
-				// zero one.
-				if (PlayerPrefs.GetFloat ("hp" + k) == 0f ||
+				// missing. In that case all six stats and hpMax are overwritten with species
+				// values, not just the zero one. hpMax is checked rather than current hp, so a
+				// creature saved with 0 hp keeps its stats.
+				if (PlayerPrefs.GetFloat ("hpMax" + k) == 0f ||
 				   PlayerPrefs.GetFloat ("atq" + k) == 0f ||
 				   PlayerPrefs.GetFloat ("def" + k) == 0f ||
 				   PlayerPrefs.GetFloat ("spcAtq" + k) == 0f ||
@@ -187,8 +187,7 @@ public class fixarStatus : MonoBehaviour {
 		// repaired creature starts at full health. For example, Bulbasaur in slot 2 gets "hp2" =
 		// 45 and "hpMax2" = 45.
 		PlayerPrefs.SetFloat ("hp" + contadorMM, 45f);
-		// hpMax is written here even though the check in Awake never reads it, so this also resets
-		// any hpMax that had grown.
+		// hpMax is written here too, so this also resets any hpMax that had grown.
 		PlayerPrefs.SetFloat ("hpMax" + contadorMM, 45f);
 		PlayerPrefs.SetFloat ("atq" + contadorMM, 49f);
 		PlayerPrefs.SetFloat ("def" + contadorMM, 49f);

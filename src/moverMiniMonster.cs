@@ -455,6 +455,7 @@ public class moverMiniMonster : MonoBehaviour {
 			andandoCostas = false;
 			andandoDireita = false;
 			andandoEsquerda = false;
+			definirAnimacao ();
 		}
 	}
 
@@ -1233,9 +1234,8 @@ public class moverMiniMonster : MonoBehaviour {
 			//ANIMACOES
 			if (direcao == 1) {
 				// The play area has different bounds on each side of x = 4, so each direction
-				// picks its target range by the current x. For direction 4, an x between 3 and 4.2
-				// matches neither branch, and posicao and posicaoDestino keep their previous
-				// values.
+				// picks its target range by the current x. For direction 4, an x below 4.2 walks
+				// toward the left bound.
 				if (transform.position.x <= 4) {//costas
 					posicao = transform.position.y;
 					posicaoDestino = Random.Range (posicao, 0.05f);
@@ -1278,7 +1278,7 @@ public class moverMiniMonster : MonoBehaviour {
 				}
 			}
 			if (direcao == 4) {
-				if (transform.position.x <= 3) {
+				if (transform.position.x < 4.2f) {
 					posicao = transform.position.x;
 					posicaoDestino = Random.Range (-3f, posicao);
 					return;

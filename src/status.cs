@@ -533,7 +533,7 @@ public class status : MonoBehaviour {
 			spcAtqGanhaEvoluindo = 0;
 			spcDefGanhaEvoluindo = 0;
 			agiGanhaEvoluindo = 0;
-		} else if (mineMonster == "mew") {
+		} else if (mineMonster == "Mew") {
 			hpGanhaEvoluindo = 0;
 			atqGanhaEvoluindo = 0;
 			defGanhaEvoluindo = 0;
@@ -889,6 +889,7 @@ public class status : MonoBehaviour {
 		spcAtq = PlayerPrefs.GetFloat ("spcAtq" + mm);
 		spcDef = PlayerPrefs.GetFloat ("spcDef" + mm);
 		agi = PlayerPrefs.GetFloat ("agi" + mm);
+		adicionalHp = PlayerPrefs.GetFloat ("adicionalHp" + mm);
 		adicionalAtq = PlayerPrefs.GetFloat ("adicionalAtq" + mm);
 		adicionalDef = PlayerPrefs.GetFloat ("adicionalDef" + mm);
 		adicionalSpcAtq = PlayerPrefs.GetFloat ("adicionalSpcAtq" + mm);

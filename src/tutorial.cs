@@ -46,7 +46,7 @@ public class tutorial : MonoBehaviour {
     public void apresentarTutorial() {
         // Step 0 shows nothing, so the first press lands on step 1. Step 1 is not saved, and a
         // restart there begins again from 0.
-        if (contadorTutorial <= 16 && contadorTutorial >= 0) {
+        if (contadorTutorial <= 17 && contadorTutorial >= 0) {
             if (contadorTutorial == 1) {
                 txtBrincar.SetActive(true);
             } else if (contadorTutorial == 2) {
@@ -110,7 +110,7 @@ public class tutorial : MonoBehaviour {
                 txtRareCandy.SetActive(true);
                 PlayerPrefs.SetInt("contadorTutorial", contadorTutorial);
             } else {
-                txtAFK.SetActive(false);
+                txtRareCandy.SetActive(false);
                 btnTutorial.SetActive(false);
                 contadorTutorial++;
                 PlayerPrefs.SetInt("contadorTutorial", contadorTutorial);

@@ -135,6 +135,8 @@ public class FazendaTests
         Criatura(1, "Bulbasaur", nivel: 5, exp: 10f, sono: 20f, fome: 30f, triste: 40f);
         Criatura(2, "Charmander", nivel: 3);
         Atributos(2, 70f);
+        PlayerPrefs.SetFloat("hp2", 0f);
+        PlayerPrefs.SetFloat("adicionalHp2", 10f);
         var f = new Fazenda();
         f.st[1].painelStatus.SetActive(true);
         Cena.Quadros(1);
@@ -150,11 +152,13 @@ public class FazendaTests
         Assert.Equal("20%", f.mm[1].txtSono.text);
         Assert.Equal("30%", f.mm[1].txtInfoFome.text);
         Assert.Equal("40%", f.mm[1].txtInfoTriste.text);
-        // fixarStatus fills slot 1's zeroed stats with the species' and leaves slot 2's own.
+        // fixarStatus fills slot 1's zeroed stats with the species' and leaves slot 2's own, though
+        // its hp is 0; slot 2's hp bonus is read back.
         Assert.Equal("49(+0)", f.st[1].txtAtq.text);
         Assert.Equal(45f, PlayerPrefs.GetFloat("hp1"));
         Assert.Equal(55f, PlayerPrefs.GetFloat("expPraUparAtq1"));
         Assert.Equal(70f, f.st[2].atq);
+        Assert.Equal(80f, f.st[2].somaHp);
         Assert.Equal("Planta", f.st[1].txtInfoTipo.text);
         Assert.Equal("Fazenda\nAna", f.placa.fazenda.text);
         int hora = DateTime.Now.Hour;
@@ -241,6 +245,7 @@ public class FazendaTests
         Cena.Quadros(44);
         Assert.Equal("44%", m.txtSono.text);
         Assert.True(m.balaoDormindo.activeSelf);
+        Assert.True(m.animeAtivo.GetBool("dormindo"));
         Assert.False(m.ursinho.activeSelf);
         Assert.Equal(0f, s.expAtualPraUparAtq);
         Assert.Equal(100f, f.stamina.getStaminaAtual());
@@ -270,6 +275,23 @@ public class FazendaTests
         Assert.Equal(6f, s.expAtualPraUparSpcDef, 2);
         Assert.Equal(99.75f, f.stamina.getStaminaAtual(), 2);
         Assert.True(m.verificarSeNaoEstaTreinandoDormindoBrincando());
+    }
+
+    [Fact]
+    public void PasseioParaAEsquerdaEntreAsDuasAreasNaoSalta()
+    {
+        Abrir();
+        Criatura(1, "Bulbasaur");
+        var f = new Fazenda();
+        float x = 3.5f;
+        f.slot[1].transform.position = new Vector3(x, 0f, 0f);
+        for (int i = 0; i < 600; i++)
+        {
+            Cena.Quadros(1);
+            Assert.InRange(f.slot[1].transform.position.x, x - 0.02f, x + 0.02f);
+            x = f.slot[1].transform.position.x;
+        }
+        Assert.True(x < 3.5f);
     }
 
     [Fact]

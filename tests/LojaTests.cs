@@ -41,7 +41,7 @@ public class LojaTests
         l.comprar();
     }
 
-    /// <summary>Sets the moment that SistemaDeHora took as "now" when it was made.</summary>
+    /// <summary>Sets the moment that SistemaDeHora last took as "now" (each frame takes it again).</summary>
     static void Relogio(loja l, int hora, int minuto)
     {
         typeof(SistemaDeHora).GetField("data", BindingFlags.Instance | BindingFlags.NonPublic)
@@ -163,6 +163,11 @@ public class LojaTests
         Comprar(l, l.selecionarCompraMew);
         Assert.Equal(500, PlayerPrefs.GetInt("mary"));
         Assert.Equal("", PlayerPrefs.GetString("mineMonster1"));
+        // Once a slot is freed, the same visit buys into it.
+        PlayerPrefs.SetInt("mm3", 0);
+        Comprar(l, l.selecionarCompraMew);
+        Assert.Equal(100, PlayerPrefs.GetInt("mary"));
+        Assert.Equal("Mew", PlayerPrefs.GetString("mineMonster3"));
     }
 
     [Fact]
@@ -279,10 +284,11 @@ public class LojaTests
     {
         loja l = AbrirLoja(0);
         diamantes d = Saldo(l);
-        Relogio(l, 11, 2);
         Cena.Quadros(1);
+        var agora = (hora: 11, minuto: 2);
         Func<int, int, bool> premia = (hora, minuto) =>
         {
+            Relogio(l, agora.hora, agora.minuto);
             PlayerPrefs.SetInt("horaDaPropaganda", hora);
             PlayerPrefs.SetInt("minutoDaPropaganda", minuto);
             int antes = d.getDiamantes();
@@ -297,7 +303,7 @@ public class LojaTests
         Assert.False(premia(10, 55));
         Assert.True(premia(10, 51));
         Assert.True(premia(9, 55));
-        Relogio(l, 11, 30);
+        agora = (11, 30);
         Assert.False(premia(11, 25));
         Assert.True(premia(11, 15));
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -60,6 +61,12 @@ public class SistemasDaFazendaTests
         PlayerPrefs.SetFloat("hp" + mm, 40);
         PlayerPrefs.SetFloat("hpMax" + mm, 40);
         PlayerPrefs.SetFloat("atq" + mm, 20);
+    }
+
+    /// <summary>Sets the moment that SistemaDeHora last took as "now".</summary>
+    static void Relogio(SistemaDeHora h, DateTime t)
+    {
+        typeof(SistemaDeHora).GetField("data", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(h, t);
     }
 
     static void Saida(DateTime t)
@@ -239,12 +246,26 @@ public class SistemasDaFazendaTests
         Cena.Quadros(1);
         Assert.InRange(f.hora.getSegundosForaDoJogo(), 0, 2);
 
+        // Two hours of play later, the exit saved is the current time.
+        Relogio(f.hora, DateTime.Now.AddHours(-2));
+        Cena.Quadros(1);
         PlayerPrefs.SetInt("diaSaida", 0);
         Host.Pause(true);
         Assert.Equal(DateTime.Now.Day, PlayerPrefs.GetInt("diaSaida"));
+        Assert.Equal(DateTime.Now.Hour, PlayerPrefs.GetInt("horaSaida"));
         PlayerPrefs.SetInt("diaSaida", 0);
         Host.Quit();
         Assert.Equal(DateTime.Now.Day, PlayerPrefs.GetInt("diaSaida"));
+    }
+
+    [Fact]
+    public void TempoForaDeUmDiaParaOOutroContaAsHorasPassadas()
+    {
+        Fazenda f = AbrirFazenda();
+        Saida(new DateTime(2026, 3, 3, 20, 0, 0));
+        Relogio(f.hora, new DateTime(2026, 3, 4, 8, 0, 0));
+        Cena.Quadros(1);
+        Assert.Equal(12 * 3600f, f.hora.getSegundosForaDoJogo());
     }
 
     // 3. Menus and panels
@@ -379,8 +400,9 @@ public class SistemasDaFazendaTests
         Assert.True(t.txtRareCandy.activeSelf);
         Assert.Equal(16, PlayerPrefs.GetInt("contadorTutorial"));
         t.aumentarContadorTutorial();
-        Cena.Quadros(1);
-        Assert.True(t == null);
+        Assert.False(t.txtRareCandy.activeSelf);
+        Assert.False(t.btnTutorial.activeSelf);
+        Assert.Equal(18, PlayerPrefs.GetInt("contadorTutorial"));
 
         tutorial depois = Tutorial();
         Cena.Quadros(1);
