@@ -46,17 +46,17 @@ public class ataqueDeAsa : MonoBehaviour
         posicaoX = transform.position.x + 0.5f * Time.deltaTime;
 
         // Destroys the projectile once it is more than 0.5 units from where it spawned, in either
-        // direction. At 0.5 units per second that takes about one second, well before the 6 second
-        // miss timer ends.
+        // direction, about one second at 0.5 units per second. After a miss it is left to the 6
+        // second miss timer instead, so the miss text is cleared first.
         if (transform.position.x > posicaoXAntigo)
         {
-            if ((transform.position.x - posicaoXAntigo) > 0.5f)
+            if (!ligarCronometro && (transform.position.x - posicaoXAntigo) > 0.5f)
             {
                 Destroy(gameObject);
             }
         }else if (posicaoXAntigo > transform.position.x)
         {
-            if ((posicaoXAntigo - transform.position.x) > 0.5f)
+            if (!ligarCronometro && (posicaoXAntigo - transform.position.x) > 0.5f)
             {
                 Destroy(gameObject);
             }
@@ -119,9 +119,8 @@ public class ataqueDeAsa : MonoBehaviour
     {
         if (colisor.gameObject.tag == "enemy")
         {
-            // Range(0, 101) gives 0 to 100, so accuracy 100 hits 100 of 101 rolls. A roll of 100
-            // still misses.
-            if (UnityEngine.Random.Range(0, 101) < precisao) //Teste de precisão do ataque
+            // Range(0, 100) gives 0 to 99, so accuracy 100 hits on every roll.
+            if (UnityEngine.Random.Range(0, 100) < precisao) //Teste de precisão do ataque
             {
                 objInimigo = colisor.gameObject;
                 if (objInimigo.tag == "enemy")

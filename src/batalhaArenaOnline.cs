@@ -122,7 +122,7 @@ public class batalhaArenaOnline : MonoBehaviour {
                                   player.GetComponent<statusArenaOnline>().penalidadeFome == 1 ? player.GetComponent<statusArenaOnline>().somaAtq*0.75f : player.GetComponent<statusArenaOnline>().somaAtq,
                                   objInimigo.GetComponent<statusArenaOnline>().penalidadeSono == 1 ? objInimigo.GetComponent<statusArenaOnline>().somaDef*0.75f : objInimigo.GetComponent<statusArenaOnline>().somaDef,
                                   1,
-                                  player.GetComponent<statusArenaOnline>().getTipo1() == "Normal" || objInimigo.GetComponent<statusArenaOnline>().getTipo2() == "Normal" ? 1.5f : 1f,
+                                  objInimigo.GetComponent<statusArenaOnline>().getTipo1() == "Normal" || objInimigo.GetComponent<statusArenaOnline>().getTipo2() == "Normal" ? 1.5f : 1f,
                                   Random.Range(85, 101)));
 
     }

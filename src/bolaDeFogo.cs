@@ -99,9 +99,8 @@ public class bolaDeFogo : MonoBehaviour {
     {
         if (colisor.gameObject.tag == "enemy")
         {
-            // The 0 to 100 roll against accuracy 100 misses only when it lands on 100, about 1
-            // time in 101.
-            if (UnityEngine.Random.Range(0,101) < precisao) //Teste de precisão do ataque
+            // The roll is 0 to 99, so accuracy 100 always hits.
+            if (UnityEngine.Random.Range(0,100) < precisao) //Teste de precisão do ataque
             {
                 // The inner tag check repeats the outer one, so a hit always applies damage and
                 // then destroys the projectile.

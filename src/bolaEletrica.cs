@@ -79,9 +79,8 @@ public class bolaEletrica : MonoBehaviour {
 
     void OnCollisionEnter2D (Collision2D colisor) {
         if (colisor.gameObject.tag == "enemy") {
-            // The int roll is 0 to 100. With precisao 100, only a roll of 100 takes the miss
-            // branch, which is 1 chance in 101.
-            if(Random.Range(0,101) < precisao) {
+            // The roll is 0 to 99, so accuracy 100 always hits.
+            if(Random.Range(0,100) < precisao) {
                 objInimigo = colisor.gameObject;
                 if (objInimigo.tag == "enemy") {
                     formulaDeDanoDoAtaqueMineMonster();

@@ -77,8 +77,8 @@ public class bolaNegra : MonoBehaviour {
 
     void OnCollisionEnter2D (Collision2D colisor) {
          if (colisor.gameObject.tag == "enemy") {
-            // Rolls 0 to 100. At precisao 100 the roll of 100 still misses, which is 1 in 101.
-            if(Random.Range(0,101) < precisao) {
+            // The roll is 0 to 99, so accuracy 100 always hits.
+            if(Random.Range(0,100) < precisao) {
                 objInimigo = colisor.gameObject;
                 if (objInimigo.tag == "enemy") {
                     formulaDeDanoDoAtaqueMineMonster();

@@ -77,8 +77,8 @@ public class bolaPsiquica : MonoBehaviour {
 
     void OnCollisionEnter2D (Collision2D colisor) {
          if (colisor.gameObject.tag == "enemy") {
-            // A roll of 0 to 99 hits. Only 100 misses while precisao is 100.
-            if(Random.Range(0,101) < precisao) {
+            // The roll is 0 to 99, so accuracy 100 always hits.
+            if(Random.Range(0,100) < precisao) {
                 objInimigo = colisor.gameObject;
                 if (objInimigo.tag == "enemy") {
                     formulaDeDanoDoAtaqueMineMonster();

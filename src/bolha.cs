@@ -76,8 +76,8 @@ public class bolha : MonoBehaviour {
 
     void OnCollisionEnter2D (Collision2D colisor) {
         if (colisor.gameObject.tag == "enemy") {
-            // Rolls 0 to 100. With precisao 100, a miss needs exactly 100.
-            if(Random.Range(0,101) < precisao) {
+            // The roll is 0 to 99, so accuracy 100 always hits.
+            if(Random.Range(0,100) < precisao) {
                 objInimigo = colisor.gameObject;
                 if (objInimigo.tag == "enemy") {
                     formulaDeDanoDoAtaqueMineMonster();

@@ -42,12 +42,12 @@ public class cabecada : MonoBehaviour {
         // s at 0.5 units per second, the object is destroyed. The check uses the position before
         // this frame's move.
         if(transform.position.x > posicaoXAntigo) {
-            if((transform.position.x - posicaoXAntigo) > 0.5f) {
+            if(!ligarCronometro && (transform.position.x - posicaoXAntigo) > 0.5f) {
                 Destroy(this.gameObject);
             }
         }
         else if(posicaoXAntigo > transform.position.x) {
-            if((posicaoXAntigo - transform.position.x) > 0.5f) {
+            if(!ligarCronometro && (posicaoXAntigo - transform.position.x) > 0.5f) {
                 Destroy(this.gameObject);
             }
         }
@@ -56,9 +56,8 @@ public class cabecada : MonoBehaviour {
 
         if(ligarCronometro) {
             cronometro += Time.deltaTime;
-            // Any miss happens within the 0.5-unit range, which is reached in about 1 s. The range
-            // check can therefore destroy the object before the 2 s clear, leaving "Errou!" on
-            // screen.
+            // After a miss the range check above no longer removes the object, so the text is
+            // cleared at 2 s and the object removed at 6 s.
             if(cronometro >= 2) {
                 txtPrecisao.text = "";
             }
@@ -92,8 +91,8 @@ public class cabecada : MonoBehaviour {
 
     void OnCollisionEnter2D (Collision2D colisor) {
          if (colisor.gameObject.tag == "enemy") {
-            // Rolls 0 to 100. At precisao 100 only a roll of 100 misses.
-            if(Random.Range(0,101) < precisao) {
+            // The roll is 0 to 99, so accuracy 100 always hits.
+            if(Random.Range(0,100) < precisao) {
                 objInimigo = colisor.gameObject;
                 if (objInimigo.tag == "enemy") {
                     formulaDeDanoDoAtaqueMineMonster();

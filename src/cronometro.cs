@@ -57,11 +57,11 @@ public class cronometro : MonoBehaviour
         {
             if (minutos != 0 && segundos >= 10)
             {
-                txtTempo.text = "0" + minutos.ToString() + ":" + segundos.ToString();
+                txtTempo.text = minutos.ToString("00") + ":" + segundos.ToString();
             }
             else if (minutos != 0 && segundos < 10)
             {
-                txtTempo.text = "0" + minutos.ToString() + ":0" + segundos.ToString();
+                txtTempo.text = minutos.ToString("00") + ":0" + segundos.ToString();
             }
             else if (minutos == 0 && segundos >= 10)
             {

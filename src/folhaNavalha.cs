@@ -107,9 +107,9 @@ public class folhaNavalha : MonoBehaviour {
     {
         if (colisor.gameObject.tag == "enemy")
         {
-            // Range(0, 101) returns an integer from 0 to 100, so an accuracy of 95 hits on 95 of
-            // the 101 values.
-            if (UnityEngine.Random.Range(0, 101) < precisao)
+            // Range(0, 100) returns an integer from 0 to 99, so an accuracy of 95 hits on 95 of
+            // the 100 values.
+            if (UnityEngine.Random.Range(0, 100) < precisao)
             {
                 objInimigo = colisor.gameObject;
                 if (objInimigo.tag == "enemy")

@@ -48,10 +48,10 @@ public class golpeDeCorpo : MonoBehaviour
         posicaoX = transform.position.x + 0.5f * Time.deltaTime;
 
         // The check uses the position from before this frame's move, so the object can pass 0.5 by
-        // one frame's step before it is destroyed.
+        // one frame's step before it is destroyed. After a miss the 6 s timer removes it instead.
         if (transform.position.x > posicaoXAntigo)
         {
-            if (transform.position.x - posicaoXAntigo > 0.5f)
+            if (!ligarCronometro && transform.position.x - posicaoXAntigo > 0.5f)
             {
                 Destroy(gameObject);
             }
@@ -59,7 +59,7 @@ public class golpeDeCorpo : MonoBehaviour
         else if (posicaoXAntigo > transform.position.x)
         {
             // Drift to the left is covered too, in case something pushes the object backwards.
-            if (posicaoXAntigo - transform.position.x > 0.5f)
+            if (!ligarCronometro && posicaoXAntigo - transform.position.x > 0.5f)
             {
                 Destroy(gameObject);
             }
@@ -125,9 +125,8 @@ public class golpeDeCorpo : MonoBehaviour
     {
         if (colisor.gameObject.tag == "enemy")
         {
-            // With accuracy 100, rolls of 0 to 99 hit and a roll of 100 misses, so the move lands
-            // on 100 of 101 values.
-            if (UnityEngine.Random.Range(0, 101) < precisao)
+            // With accuracy 100, every roll of 0 to 99 hits.
+            if (UnityEngine.Random.Range(0, 100) < precisao)
             {
                 objInimigo = colisor.gameObject;
                 if (objInimigo.tag == "enemy")

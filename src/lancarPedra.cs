@@ -106,8 +106,8 @@ public class lancarPedra : MonoBehaviour {
     {
         if (colisor.gameObject.tag == "enemy")
         {
-            // With accuracy 90, rolls of 0 to 89 hit, which is 90 of the 101 possible values.
-            if (UnityEngine.Random.Range(0, 101) < precisao)
+            // With accuracy 90, rolls of 0 to 89 hit, which is 90 of the 100 possible values.
+            if (UnityEngine.Random.Range(0, 100) < precisao)
             {
                 objInimigo = colisor.gameObject;
                 if (objInimigo.tag == "enemy")

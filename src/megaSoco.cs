@@ -42,10 +42,10 @@ public class megaSoco : MonoBehaviour
         posicaoX = transform.position.x + (0.5f * Time.deltaTime);
 
         // Distance is measured from the spawn x. The projectile is removed after travelling more
-        // than 0.5 units, about one second at this speed.
+        // than 0.5 units, about one second at this speed, unless a miss is waiting out its timer.
         if(transform.position.x > posicaoXAntigo)
         {
-            if(transform.position.x - posicaoXAntigo > 0.5f)
+            if(!ligarCronometro && transform.position.x - posicaoXAntigo > 0.5f)
             {
                 Destroy(gameObject);
             }
@@ -53,7 +53,7 @@ public class megaSoco : MonoBehaviour
 
         else if(posicaoXAntigo > transform.position.x)
         {
-            if (posicaoXAntigo - transform.position.x > 0.5f)
+            if (!ligarCronometro && posicaoXAntigo - transform.position.x > 0.5f)
             {
                 Destroy(gameObject);
             }
@@ -107,9 +107,9 @@ public class megaSoco : MonoBehaviour
     {
         if (colisor.gameObject.tag == "enemy")
         {
-            // Random.Range(0, 101) yields 0 to 100, so a hit needs one of the 85 values below 85
-            // out of 101.
-            if (Random.Range(0, 101) < precisao)
+            // Random.Range(0, 100) yields 0 to 99, so a hit needs one of the 85 values below 85
+            // out of 100.
+            if (Random.Range(0, 100) < precisao)
             {
                 objInimigo = colisor.gameObject;
 

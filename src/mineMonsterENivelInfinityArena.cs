@@ -15,7 +15,7 @@ public class mineMonsterENivelInfinityArena : MonoBehaviour {
         if (mineMonsterInimigo.text != PlayerPrefs.GetString("mineMonsterInimigoAleatorio"))
         {
             mineMonsterInimigo.text = PlayerPrefs.GetString("mineMonsterInimigoAleatorio");
-            nivelInimigo.text = "Lvl: " + PlayerPrefs.GetInt("nivelDoInimigo").ToString();
         }
+        nivelInimigo.text = "Lvl: " + PlayerPrefs.GetInt("nivelDoInimigo").ToString();
     }
 }

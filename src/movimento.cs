@@ -116,7 +116,7 @@ public class movimento : MonoBehaviour {
 						distancia = (posicaoX - enemy.transform.position.x);
 
 						//irá se movimentar para o mineMonster inimigo
-						if(distancia < 0.5f && distancia < 0.1f){
+						if(distancia < 0.5f && distancia < -0.1f){
 							//ANDANDO PARA DIREITA!
 							posicaoX += speed * Time.deltaTime;
 							mineMonsterAtivo.transform.position = new Vector3(posicaoX, mineMonsterAtivo.transform.position.y, mineMonsterAtivo.transform.position.z);

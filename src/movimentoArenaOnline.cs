@@ -138,9 +138,9 @@ public class movimentoArenaOnline : MonoBehaviour {
 
                 distancia = posicaoX - enemy.transform.position.x;
 
-                // This reduces to distancia < 0.1, so it steps right whenever the fighter is not
-                // more than 0.1 to the right of the enemy.
-                if (distancia < 0.5f && distancia < 0.1f)
+                // This reduces to distancia < -0.1, so it steps right only while the enemy is more
+                // than 0.1 to the right, and stands still within 0.1.
+                if (distancia < 0.5f && distancia < -0.1f)
                 {
                     posicaoX = posicaoX + speed * Time.deltaTime;
                     mineMonsterAtivo.transform.position = new Vector3(posicaoX, mineMonsterAtivo.transform.position.y, mineMonsterAtivo.transform.position.z);

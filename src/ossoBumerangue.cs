@@ -89,8 +89,8 @@ public class ossoBumerangue : MonoBehaviour
     {
         if (colisor.gameObject.tag == "enemy")
         {
-            // A hit needs a roll from 0 to 89, which is 90 of the 101 possible values.
-            if (Random.Range(0, 101) < precisao)
+            // A hit needs a roll from 0 to 89, which is 90 of the 100 possible values.
+            if (Random.Range(0, 100) < precisao)
             {
                 objInimigo = colisor.gameObject;
 

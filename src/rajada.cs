@@ -109,9 +109,8 @@ public class rajada : MonoBehaviour
     {
         if (colisor.gameObject.tag == "enemy")
         {
-            // The roll is 0 to 100, so with accuracy 100 the attack misses only on a roll of 100,
-            // about 1 in 101.
-            if (Random.Range(0, 101) < precisao)
+            // The roll is 0 to 99, so accuracy 100 always hits.
+            if (Random.Range(0, 100) < precisao)
             {
                 objInimigo = colisor.gameObject;
                 if (objInimigo.tag == "enemy")

@@ -11,10 +11,13 @@ public class sistemaDeCaptura : MonoBehaviour {
 	{
 		chanceDePegar = 0;
 		// Base value minus 0.01 per level, e.g. a level 50 "Pidgey" gives 12 - 0.5 = 11.5; high
-		// levels on low-base creatures push this below zero.
+		// levels on low-base creatures stop at zero, which the roll of 0 still catches.
 		chanceDePegar  += (calcularParaMineMonsterChanceDeCaptura(mineMonster) - level*0.01f);
+		if (chanceDePegar < 0) {
+			chanceDePegar = 0;
+		}
 		// The accessory scales the whole result, so type 4 turns 11.5 into 1725; nothing here
-		// clamps the value to a range.
+		// clamps the value from above.
 		chanceDePegar *= calcularParaAcessorioChanceDeCaptura(tipoDeAcessorio);
 		return chanceDePegar;
 	}

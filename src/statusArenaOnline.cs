@@ -291,8 +291,7 @@ public class statusArenaOnline : MonoBehaviour {
 
 			else if(mineMonster == "venosaur")
 			{
-				// Final forms gain 0 in every stat, so calling evoluir on them changes nothing
-				// except hpMax = hp.
+				// Final forms gain 0 in every stat, so calling evoluir on them changes nothing.
 				hpGanhaEvoluindo = 0;
 				atqGanhaEvoluindo = 0;
 				defGanhaEvoluindo = 0;
@@ -939,6 +938,7 @@ public class statusArenaOnline : MonoBehaviour {
 			spcAtq = PlayerPrefs.GetFloat("spcAtq"+mm);
 			spcDef = PlayerPrefs.GetFloat("spcDef"+mm);
 			agi = PlayerPrefs.GetFloat("agi"+mm);
+			adicionalHp = PlayerPrefs.GetFloat("adicionalHp"+mm);
 			adicionalAtq = PlayerPrefs.GetFloat("adicionalAtq"+mm);
 			adicionalDef = PlayerPrefs.GetFloat("adicionalDef"+mm);
 			adicionalSpcAtq = PlayerPrefs.GetFloat("adicionalSpcAtq"+mm);
@@ -953,7 +953,6 @@ public class statusArenaOnline : MonoBehaviour {
 			expPraUparSpcDef = PlayerPrefs.GetFloat("expPraUparSpcDef"+mm);
 			expAtualPraUparSpcDef = PlayerPrefs.GetFloat("expAtualPraUparSpcDef"+mm);
 			expPraUparAgi = PlayerPrefs.GetFloat("expPraUparAgi"+mm);
-			// adicionalHp is not read here, so it keeps its current field value after a load.
 			expAtualPraUparAgi = PlayerPrefs.GetFloat("expAtualPraUparAgi"+mm);
 
 			//desativarAnimacoes
@@ -975,9 +974,8 @@ public class statusArenaOnline : MonoBehaviour {
 			// loading.
 			pegarStatusDeEvolucao();
 			hp = hp + hpGanhaEvoluindo;
-			// hpMax is set to the new hp rather than increased by the gain. Any missing hp before
-			// evolving is therefore also missing from the new maximum.
-			hpMax = hp;
+			// hpMax is raised by the same gain, so missing hp before evolving does not lower it.
+			hpMax = hpMax + hpGanhaEvoluindo;
 			atq = atq + atqGanhaEvoluindo;
 			def = def + defGanhaEvoluindo;
 			spcAtq = spcAtq + spcAtqGanhaEvoluindo;

@@ -410,6 +410,7 @@ public class statusInimigo : MonoBehaviour {
             expPremio = 22;
         } else if (mineMonster == "Mewtwo") {
             nivel = 70;
+            PlayerPrefs.SetInt("nivelDoInimigo", nivel);
             hp = 106;
             atq = 110;
             def = 90;

@@ -51,17 +51,17 @@ public class tesouraX : MonoBehaviour
         posicaoX = (this.transform.position.x) + (0.5f * Time.deltaTime);
 
         // The object is destroyed once it is more than 0.5 units from its start on either side; at
-        // 0.5 units per second that takes about one second.
+        // 0.5 units per second that takes about one second. After a miss the timer below removes it.
         if (this.transform.position.x > posicaoXAntigo)
         {
-            if (this.transform.position.x - posicaoXAntigo > 0.5f)
+            if (!ligarCronometro && this.transform.position.x - posicaoXAntigo > 0.5f)
             {
                 Destroy(this.gameObject);
             }
         }
         else if (posicaoXAntigo > this.transform.position.x)
         {
-            if(posicaoXAntigo - this.transform.position.x > 0.5f)
+            if(!ligarCronometro && posicaoXAntigo - this.transform.position.x > 0.5f)
             {
                 Destroy(this.gameObject);
             }
@@ -69,8 +69,8 @@ public class tesouraX : MonoBehaviour
 
         this.transform.position = new Vector3(posicaoX, this.transform.position.y, this.transform.position.z);
 
-        // The timer only runs after a miss: the miss text clears at 2 seconds, but the range check
-        // usually destroys the object before 6.
+        // The timer only runs after a miss: the miss text clears at 2 seconds and the object is
+        // destroyed at 6.
         if (ligarCronometro == true)
         {
             cronometro += Time.deltaTime;
@@ -128,8 +128,8 @@ public class tesouraX : MonoBehaviour
     {
         if (colisor.gameObject.tag == "enemy")
         {
-            // The roll is 0 to 100, so with accuracy 100 the attack misses only on a roll of 100.
-            if (Random.Range(0, 101) < precisao)
+            // The roll is 0 to 99, so accuracy 100 always hits.
+            if (Random.Range(0, 100) < precisao)
             {
                 objInimigo = colisor.gameObject;
                 if (objInimigo.tag == "enemy")

@@ -101,8 +101,8 @@ public class ventoDePrata : MonoBehaviour
     {
         if (colisor.gameObject.tag == "enemy")
         {
-            // A roll of 0 to 100 against accuracy 100 misses only on 100.
-            if (Random.Range(0, 101) < precisao)
+            // The roll is 0 to 99, so accuracy 100 always hits.
+            if (Random.Range(0, 100) < precisao)
             {
                 objInimigo = colisor.gameObject;
                 if (objInimigo.tag == "enemy")

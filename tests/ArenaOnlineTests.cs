@@ -135,10 +135,10 @@ public class ArenaOnlineTests
         Random.InitState(3);
         Host.Touch(p1, p2);
 
-        // Ratata: attack (60+20) cut by hunger, against Bulbasaur's defence (30+10) cut by sleep, x1.5 Normal.
-        Assert.Equal(200 - Dano(10, 80 * 0.75f, 40 * 0.75f, 1.5f, r1), p2.GetComponent<statusArenaOnline>().hp, 3);
-        // Bulbasaur back: its plain attack 50 against Ratata's defence 40, no bonus.
-        Assert.Equal(200 - Dano(20, 50, 40, 1f, r2), p1.GetComponent<statusArenaOnline>().hp, 3);
+        // Ratata: attack (60+20) cut by hunger, against Bulbasaur's defence (30+10) cut by sleep, no bonus.
+        Assert.Equal(200 - Dano(10, 80 * 0.75f, 40 * 0.75f, 1f, r1), p2.GetComponent<statusArenaOnline>().hp, 3);
+        // Bulbasaur back: its plain attack 50 against Ratata's defence 40, x1.5 on the Normal defender.
+        Assert.Equal(200 - Dano(20, 50, 40, 1.5f, r2), p1.GetComponent<statusArenaOnline>().hp, 3);
     }
 
     [Fact]
@@ -188,9 +188,10 @@ public class ArenaOnlineTests
         // Hp counts its maximum, not what is left.
         Assert.Equal(new float[] { 45, 52, 52, 70, 70, 52 }, new[] { st.somaHp, st.somaAtq, st.somaDef, st.somaSpcAtq, st.somaSpcDef, st.somaAgi });
 
+        // Evolving while hurt raises both hp and its maximum by the gain.
         st.evoluir();
         Cena.Quadros(1);
-        Assert.Equal(new float[] { 45, 65, 66, 85, 85, 67 }, new[] { st.somaHp, st.somaAtq, st.somaDef, st.somaSpcAtq, st.somaSpcDef, st.somaAgi });
+        Assert.Equal(new float[] { 60, 65, 66, 85, 85, 67 }, new[] { st.somaHp, st.somaAtq, st.somaDef, st.somaSpcAtq, st.somaSpcDef, st.somaAgi });
         Assert.Equal(45, st.hp);
     }
 

@@ -507,22 +507,22 @@ public class ArenaTests
 
     // Rules: hit and miss, for every move
     [Theory]
-    [InlineData("ataqueDeAsa", 100, true)]
-    [InlineData("bolaDeFogo", 100, false)]
-    [InlineData("bolaEletrica", 100, false)]
-    [InlineData("bolaNegra", 100, false)]
-    [InlineData("bolaPsiquica", 100, false)]
-    [InlineData("bolha", 100, false)]
-    [InlineData("cabecada", 100, true)]
-    [InlineData("folhaNavalha", 95, false)]
-    [InlineData("golpeDeCorpo", 100, true)]
-    [InlineData("lancarPedra", 90, false)]
-    [InlineData("megaSoco", 85, true)]
-    [InlineData("ossoBumerangue", 90, false)]
-    [InlineData("rajada", 100, false)]
-    [InlineData("tesouraX", 100, true)]
-    [InlineData("ventoDePrata", 100, false)]
-    public void GolpeAcertaAbaixoDaPrecisaoEErraNela(string golpe, int precisao, bool curto)
+    [InlineData("ataqueDeAsa", 100)]
+    [InlineData("bolaDeFogo", 100)]
+    [InlineData("bolaEletrica", 100)]
+    [InlineData("bolaNegra", 100)]
+    [InlineData("bolaPsiquica", 100)]
+    [InlineData("bolha", 100)]
+    [InlineData("cabecada", 100)]
+    [InlineData("folhaNavalha", 95)]
+    [InlineData("golpeDeCorpo", 100)]
+    [InlineData("lancarPedra", 90)]
+    [InlineData("megaSoco", 85)]
+    [InlineData("ossoBumerangue", 90)]
+    [InlineData("rajada", 100)]
+    [InlineData("tesouraX", 100)]
+    [InlineData("ventoDePrata", 100)]
+    public void GolpeAcertaAbaixoDaPrecisaoEErraNela(string golpe, int precisao)
     {
         Arena a = Montar("Charmander", golpe, golpe);
         statusInimigo e = Surgir(a, 2, 30);
@@ -530,7 +530,7 @@ public class ArenaTests
         Cena.Quadros(1);
         GameObject p = GameObject.FindWithTag(golpe);
         float hp = e.hp;
-        Semente(() => UnityEngine.Random.Range(0, 101) == precisao - 1);
+        Semente(() => UnityEngine.Random.Range(0, 100) == precisao - 1);
         Host.Touch(p, e.gameObject);
         Cena.Quadros(1);
         Assert.True(e.hp < hp);
@@ -542,16 +542,23 @@ public class ArenaTests
         Cena.Quadros(1);
         p = GameObject.FindWithTag(golpe);
         hp = e.hp;
-        Semente(() => UnityEngine.Random.Range(0, 101) == precisao);
+        // A full-accuracy move hits even on a draw that once gave 100; any other misses at its accuracy.
+        Semente(() => precisao == 100 ? UnityEngine.Random.Range(0, 101) == 100 : UnityEngine.Random.Range(0, 100) == precisao);
         Host.Touch(p, e.gameObject);
         Cena.Quadros(1);
+        if (precisao == 100)
+        {
+            Assert.True(e.hp < hp);
+            Assert.False(p);
+            return;
+        }
         Assert.Equal(hp, e.hp);
         Assert.Equal("Errou!", a.precisao.text);
         Assert.Null(p.GetComponent<Collider2D>());
-        // A short-range move is gone after 0.5 units (about 1 s), before its own 2 s clear.
-        Cena.Quadros(curto ? 10 : 20);
-        Assert.Equal(curto ? "Errou!" : "", a.precisao.text);
-        Assert.Equal(!curto, (bool)p);
+        // Short-range moves too wait out the timer: the text goes at 2 s, the move at 6 s.
+        Cena.Quadros(20);
+        Assert.Equal("", a.precisao.text);
+        Assert.True(p);
         Cena.Quadros(40);
         Assert.False(p);
     }

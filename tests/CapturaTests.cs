@@ -200,6 +200,8 @@ public class CapturaTests
         Assert.Equal(1725f, s.rateDeCaptura(50, "Pidgey", 4), 1);
         Assert.Equal(11.5f, s.rateDeCaptura(50, "Pidgey", 2), 3);
         Assert.Equal(0.9f, s.rateDeCaptura(10, "Desconhecido", 1), 3);
+        // A level-50 legendary stops at zero, which the roll of 0 still catches.
+        Assert.Equal(0f, s.rateDeCaptura(50, "Mew", 4));
     }
 
     [Fact]
