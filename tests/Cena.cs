@@ -48,5 +48,11 @@ public static class Cena
         Assert.Empty(Host.Errors);
     }
 
+    /// <summary>Sets the moment that SistemaDeHora last took as "now" (each frame takes it again).</summary>
+    public static void Relogio(SistemaDeHora h, DateTime t)
+    {
+        typeof(SistemaDeHora).GetField("data", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(h, t);
+    }
+
     public static string Ativa => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
 }

@@ -41,11 +41,9 @@ public class LojaTests
         l.comprar();
     }
 
-    /// <summary>Sets the moment that SistemaDeHora last took as "now" (each frame takes it again).</summary>
     static void Relogio(loja l, int hora, int minuto)
     {
-        typeof(SistemaDeHora).GetField("data", BindingFlags.Instance | BindingFlags.NonPublic)
-            .SetValue(l.GetComponent<SistemaDeHora>(), new DateTime(2026, 3, 10, hora, minuto, 0));
+        Cena.Relogio(l.GetComponent<SistemaDeHora>(), new DateTime(2026, 3, 10, hora, minuto, 0));
     }
 
     static void Abertas(controleCanvasLoja c, bool item, bool mineMonster, bool diamante)

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -61,12 +60,6 @@ public class SistemasDaFazendaTests
         PlayerPrefs.SetFloat("hp" + mm, 40);
         PlayerPrefs.SetFloat("hpMax" + mm, 40);
         PlayerPrefs.SetFloat("atq" + mm, 20);
-    }
-
-    /// <summary>Sets the moment that SistemaDeHora last took as "now".</summary>
-    static void Relogio(SistemaDeHora h, DateTime t)
-    {
-        typeof(SistemaDeHora).GetField("data", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(h, t);
     }
 
     static void Saida(DateTime t)
@@ -247,7 +240,7 @@ public class SistemasDaFazendaTests
         Assert.InRange(f.hora.getSegundosForaDoJogo(), 0, 2);
 
         // Two hours of play later, the exit saved is the current time.
-        Relogio(f.hora, DateTime.Now.AddHours(-2));
+        Cena.Relogio(f.hora, DateTime.Now.AddHours(-2));
         Cena.Quadros(1);
         PlayerPrefs.SetInt("diaSaida", 0);
         Host.Pause(true);
@@ -263,7 +256,7 @@ public class SistemasDaFazendaTests
     {
         Fazenda f = AbrirFazenda();
         Saida(new DateTime(2026, 3, 3, 20, 0, 0));
-        Relogio(f.hora, new DateTime(2026, 3, 4, 8, 0, 0));
+        Cena.Relogio(f.hora, new DateTime(2026, 3, 4, 8, 0, 0));
         Cena.Quadros(1);
         Assert.Equal(12 * 3600f, f.hora.getSegundosForaDoJogo());
     }
