@@ -16,7 +16,7 @@ public class SistemaDeHora : MonoBehaviour {
 
 	private float segundosForaDoJogo;
 
-	private bool naoCalculouTempo;
+	private bool jaCalculouTempo;
 	private bool estaDeDia;
 
 	/// <summary>
@@ -28,7 +28,7 @@ public class SistemaDeHora : MonoBehaviour {
 	public int minutoDaPropaganda;
 	// Use this for initialization
 	void Start () {
-		naoCalculouTempo = false;
+		jaCalculouTempo = false;
 		hoje = data.Day;
 		// A missing key reads as 0, which never equals a day of the month, so a first run counts
 		// as a new day.
@@ -113,7 +113,7 @@ public class SistemaDeHora : MonoBehaviour {
 	void calcularQuantoTempoFicouFora()
 	{
 		// Runs once per component; the flag is set at the end.
-		if (!naoCalculouTempo) {
+		if (!jaCalculouTempo) {
 			segundosForaDoJogo = 0;
 			
 			//verificar quantos segundos que o jogador esteve fora do jogo
@@ -219,7 +219,7 @@ public class SistemaDeHora : MonoBehaviour {
 			PlayerPrefs.SetInt("jaVerificouXP", 0);
 			PlayerPrefs.SetInt("jaVerificouSTAMINA", 0);
 			PlayerPrefs.SetInt("jaVerificouSonoFomeTriste", 0);
-			naoCalculouTempo = true;
+			jaCalculouTempo = true;
 		}
 	}
 
