@@ -72,55 +72,35 @@ public class sliderControlDaLojaItens : MonoBehaviour
 	public void Slider_Changed(float newValue)
 	{
 		Vector3 position = this.btnCenoura.transform.position;
-		float y = this.yCenoura;
-		float num = 1.5f;
 		// The same 1.5 factor must be kept on every item so relative spacing is preserved.
-		position.y = y + newValue * num;
+		position.y = this.yCenoura + newValue * 1.5f;
 		this.btnCenoura.transform.position = position;
 		Vector3 position2 = this.btnUva.transform.position;
-		float y2 = this.yUva;
-		float num2 = 1.5f;
-		position2.y = y2 + newValue * num2;
+		position2.y = this.yUva + newValue * 1.5f;
 		this.btnUva.transform.position = position2;
 		Vector3 position3 = this.btnMaca.transform.position;
-		float y3 = this.yMaca;
-		float num3 = 1.5f;
-		position3.y = y3 + newValue * num3;
+		position3.y = this.yMaca + newValue * 1.5f;
 		this.btnMaca.transform.position = position3;
 		Vector3 position4 = this.btnPeixe.transform.position;
-		float y4 = this.yPeixe;
-		float num4 = 1.5f;
-		position4.y = y4 + newValue * num4;
+		position4.y = this.yPeixe + newValue * 1.5f;
 		this.btnPeixe.transform.position = position4;
 		Vector3 position5 = this.btnCarne.transform.position;
-		float y5 = this.yCarne;
-		float num5 = 1.5f;
-		position5.y = y5 + newValue * num5;
+		position5.y = this.yCarne + newValue * 1.5f;
 		this.btnCarne.transform.position = position5;
 		Vector3 position6 = this.btnPocao.transform.position;
-		float y6 = this.yPocao;
-		float num6 = 1.5f;
-		position6.y = y6 + newValue * num6;
+		position6.y = this.yPocao + newValue * 1.5f;
 		this.btnPocao.transform.position = position6;
 		Vector3 position7 = this.btnAcessorioBasico.transform.position;
-		float y7 = this.yAcessorioBasico;
-		float num7 = 1.5f;
-		position7.y = y7 + newValue * num7;
+		position7.y = this.yAcessorioBasico + newValue * 1.5f;
 		this.btnAcessorioBasico.transform.position = position7;
 		Vector3 position8 = this.btnAcessorioIntermediario.transform.position;
-		float y8 = this.yAcessorioIntermediario;
-		float num8 = 1.5f;
-		position8.y = y8 + newValue * num8;
+		position8.y = this.yAcessorioIntermediario + newValue * 1.5f;
 		this.btnAcessorioIntermediario.transform.position = position8;
 		Vector3 position9 = this.btnAcessorioAvancado.transform.position;
-		float y9 = this.yAcessorioAvancado;
-		float num9 = 1.5f;
-		position9.y = y9 + newValue * num9;
+		position9.y = this.yAcessorioAvancado + newValue * 1.5f;
 		this.btnAcessorioAvancado.transform.position = position9;
 		Vector3 position10 = this.btnDoceRaro.transform.position;
-		float y10 = this.yDoceRaro;
-		float num10 = 1.5f;
-		position10.y = y10 + newValue * num10;
+		position10.y = this.yDoceRaro + newValue * 1.5f;
 		this.btnDoceRaro.transform.position = position10;
 	}
 }
