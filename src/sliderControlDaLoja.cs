@@ -90,46 +90,46 @@ public class sliderControlDaLoja : MonoBehaviour
 	public void Slider_Changed(float newValue)
 	{
 		// Only y is replaced; x and z keep their current values so horizontal layout is untouched.
-		Vector3 position = this.btnKengaskhan.transform.position;
+		Vector3 posicaoKengaskhan = this.btnKengaskhan.transform.position;
 		// The 5.75 range is repeated for every button below; changing it for one and not the
 		// others breaks the list's spacing.
-		position.y = this.yKengaskhan + newValue * 5.75f;
-		this.btnKengaskhan.transform.position = position;
-		Vector3 position2 = this.btnScyther.transform.position;
-		position2.y = this.yScyther + newValue * 5.75f;
-		this.btnScyther.transform.position = position2;
-		Vector3 position3 = this.btnPinsir.transform.position;
-		position3.y = this.yPinsir + newValue * 5.75f;
-		this.btnPinsir.transform.position = position3;
-		Vector3 position4 = this.btnTauros.transform.position;
-		position4.y = this.yTauros + newValue * 5.75f;
-		this.btnTauros.transform.position = position4;
-		Vector3 position5 = this.btnOmanyte.transform.position;
-		position5.y = this.yOmanyte + newValue * 5.75f;
-		this.btnOmanyte.transform.position = position5;
-		Vector3 position6 = this.btnKabuto.transform.position;
-		position6.y = this.yKabuto + newValue * 5.75f;
-		this.btnKabuto.transform.position = position6;
-		Vector3 position7 = this.btnSnorlax.transform.position;
-		position7.y = this.ySnorlax + newValue * 5.75f;
-		this.btnSnorlax.transform.position = position7;
-		Vector3 position8 = this.btnArticuno.transform.position;
-		position8.y = this.yArticuno + newValue * 5.75f;
-		this.btnArticuno.transform.position = position8;
-		Vector3 position9 = this.btnZapdos.transform.position;
-		position9.y = this.yZapdos + newValue * 5.75f;
-		this.btnZapdos.transform.position = position9;
-		Vector3 position10 = this.btnMoltres.transform.position;
-		position10.y = this.yMoltres + newValue * 5.75f;
-		this.btnMoltres.transform.position = position10;
-		Vector3 position11 = this.btnDratini.transform.position;
-		position11.y = this.yDratini + newValue * 5.75f;
-		this.btnDratini.transform.position = position11;
-		Vector3 position12 = this.btnMewtwo.transform.position;
-		position12.y = this.yMewtwo + newValue * 5.75f;
-		this.btnMewtwo.transform.position = position12;
-		Vector3 position13 = this.btnMew.transform.position;
-		position13.y = this.yMew + newValue * 5.75f;
-		this.btnMew.transform.position = position13;
+		posicaoKengaskhan.y = this.yKengaskhan + newValue * 5.75f;
+		this.btnKengaskhan.transform.position = posicaoKengaskhan;
+		Vector3 posicaoScyther = this.btnScyther.transform.position;
+		posicaoScyther.y = this.yScyther + newValue * 5.75f;
+		this.btnScyther.transform.position = posicaoScyther;
+		Vector3 posicaoPinsir = this.btnPinsir.transform.position;
+		posicaoPinsir.y = this.yPinsir + newValue * 5.75f;
+		this.btnPinsir.transform.position = posicaoPinsir;
+		Vector3 posicaoTauros = this.btnTauros.transform.position;
+		posicaoTauros.y = this.yTauros + newValue * 5.75f;
+		this.btnTauros.transform.position = posicaoTauros;
+		Vector3 posicaoOmanyte = this.btnOmanyte.transform.position;
+		posicaoOmanyte.y = this.yOmanyte + newValue * 5.75f;
+		this.btnOmanyte.transform.position = posicaoOmanyte;
+		Vector3 posicaoKabuto = this.btnKabuto.transform.position;
+		posicaoKabuto.y = this.yKabuto + newValue * 5.75f;
+		this.btnKabuto.transform.position = posicaoKabuto;
+		Vector3 posicaoSnorlax = this.btnSnorlax.transform.position;
+		posicaoSnorlax.y = this.ySnorlax + newValue * 5.75f;
+		this.btnSnorlax.transform.position = posicaoSnorlax;
+		Vector3 posicaoArticuno = this.btnArticuno.transform.position;
+		posicaoArticuno.y = this.yArticuno + newValue * 5.75f;
+		this.btnArticuno.transform.position = posicaoArticuno;
+		Vector3 posicaoZapdos = this.btnZapdos.transform.position;
+		posicaoZapdos.y = this.yZapdos + newValue * 5.75f;
+		this.btnZapdos.transform.position = posicaoZapdos;
+		Vector3 posicaoMoltres = this.btnMoltres.transform.position;
+		posicaoMoltres.y = this.yMoltres + newValue * 5.75f;
+		this.btnMoltres.transform.position = posicaoMoltres;
+		Vector3 posicaoDratini = this.btnDratini.transform.position;
+		posicaoDratini.y = this.yDratini + newValue * 5.75f;
+		this.btnDratini.transform.position = posicaoDratini;
+		Vector3 posicaoMewtwo = this.btnMewtwo.transform.position;
+		posicaoMewtwo.y = this.yMewtwo + newValue * 5.75f;
+		this.btnMewtwo.transform.position = posicaoMewtwo;
+		Vector3 posicaoMew = this.btnMew.transform.position;
+		posicaoMew.y = this.yMew + newValue * 5.75f;
+		this.btnMew.transform.position = posicaoMew;
 	}
 }

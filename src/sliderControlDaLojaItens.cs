@@ -71,36 +71,36 @@ public class sliderControlDaLojaItens : MonoBehaviour
 	/// </summary>
 	public void Slider_Changed(float newValue)
 	{
-		Vector3 position = this.btnCenoura.transform.position;
+		Vector3 posicaoCenoura = this.btnCenoura.transform.position;
 		// The same 1.5 factor must be kept on every item so relative spacing is preserved.
-		position.y = this.yCenoura + newValue * 1.5f;
-		this.btnCenoura.transform.position = position;
-		Vector3 position2 = this.btnUva.transform.position;
-		position2.y = this.yUva + newValue * 1.5f;
-		this.btnUva.transform.position = position2;
-		Vector3 position3 = this.btnMaca.transform.position;
-		position3.y = this.yMaca + newValue * 1.5f;
-		this.btnMaca.transform.position = position3;
-		Vector3 position4 = this.btnPeixe.transform.position;
-		position4.y = this.yPeixe + newValue * 1.5f;
-		this.btnPeixe.transform.position = position4;
-		Vector3 position5 = this.btnCarne.transform.position;
-		position5.y = this.yCarne + newValue * 1.5f;
-		this.btnCarne.transform.position = position5;
-		Vector3 position6 = this.btnPocao.transform.position;
-		position6.y = this.yPocao + newValue * 1.5f;
-		this.btnPocao.transform.position = position6;
-		Vector3 position7 = this.btnAcessorioBasico.transform.position;
-		position7.y = this.yAcessorioBasico + newValue * 1.5f;
-		this.btnAcessorioBasico.transform.position = position7;
-		Vector3 position8 = this.btnAcessorioIntermediario.transform.position;
-		position8.y = this.yAcessorioIntermediario + newValue * 1.5f;
-		this.btnAcessorioIntermediario.transform.position = position8;
-		Vector3 position9 = this.btnAcessorioAvancado.transform.position;
-		position9.y = this.yAcessorioAvancado + newValue * 1.5f;
-		this.btnAcessorioAvancado.transform.position = position9;
-		Vector3 position10 = this.btnDoceRaro.transform.position;
-		position10.y = this.yDoceRaro + newValue * 1.5f;
-		this.btnDoceRaro.transform.position = position10;
+		posicaoCenoura.y = this.yCenoura + newValue * 1.5f;
+		this.btnCenoura.transform.position = posicaoCenoura;
+		Vector3 posicaoUva = this.btnUva.transform.position;
+		posicaoUva.y = this.yUva + newValue * 1.5f;
+		this.btnUva.transform.position = posicaoUva;
+		Vector3 posicaoMaca = this.btnMaca.transform.position;
+		posicaoMaca.y = this.yMaca + newValue * 1.5f;
+		this.btnMaca.transform.position = posicaoMaca;
+		Vector3 posicaoPeixe = this.btnPeixe.transform.position;
+		posicaoPeixe.y = this.yPeixe + newValue * 1.5f;
+		this.btnPeixe.transform.position = posicaoPeixe;
+		Vector3 posicaoCarne = this.btnCarne.transform.position;
+		posicaoCarne.y = this.yCarne + newValue * 1.5f;
+		this.btnCarne.transform.position = posicaoCarne;
+		Vector3 posicaoPocao = this.btnPocao.transform.position;
+		posicaoPocao.y = this.yPocao + newValue * 1.5f;
+		this.btnPocao.transform.position = posicaoPocao;
+		Vector3 posicaoAcessorioBasico = this.btnAcessorioBasico.transform.position;
+		posicaoAcessorioBasico.y = this.yAcessorioBasico + newValue * 1.5f;
+		this.btnAcessorioBasico.transform.position = posicaoAcessorioBasico;
+		Vector3 posicaoAcessorioIntermediario = this.btnAcessorioIntermediario.transform.position;
+		posicaoAcessorioIntermediario.y = this.yAcessorioIntermediario + newValue * 1.5f;
+		this.btnAcessorioIntermediario.transform.position = posicaoAcessorioIntermediario;
+		Vector3 posicaoAcessorioAvancado = this.btnAcessorioAvancado.transform.position;
+		posicaoAcessorioAvancado.y = this.yAcessorioAvancado + newValue * 1.5f;
+		this.btnAcessorioAvancado.transform.position = posicaoAcessorioAvancado;
+		Vector3 posicaoDoceRaro = this.btnDoceRaro.transform.position;
+		posicaoDoceRaro.y = this.yDoceRaro + newValue * 1.5f;
+		this.btnDoceRaro.transform.position = posicaoDoceRaro;
 	}
 }
