@@ -87,14 +87,14 @@ public class ataqueDeAsa : MonoBehaviour
     /// </summary>
     void formulaDeDanoDoAtaqueInimigo()
     {
-        status i = player.GetComponent<status>();
+        status statusDoPlayer = player.GetComponent<status>();
         if (PlayerPrefs.GetInt("penalidadeSono" + mm) == 1)
         {
-            i.hp = i.hp - dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaAtq, player.GetComponent<status>().somaDef * 0.75f, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
+            statusDoPlayer.hp = statusDoPlayer.hp - dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaAtq, player.GetComponent<status>().somaDef * 0.75f, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
         }
         else
         {
-            i.hp = i.hp - dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaAtq, player.GetComponent<status>().somaDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
+            statusDoPlayer.hp = statusDoPlayer.hp - dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaAtq, player.GetComponent<status>().somaDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
         }
     }
 
@@ -104,14 +104,14 @@ public class ataqueDeAsa : MonoBehaviour
     /// </summary>
     void formulaDeDanoDoAtaqueMineMonster()
     {
-        statusInimigo s = objInimigo.GetComponent<statusInimigo>();
+        statusInimigo statusDoInimigo = objInimigo.GetComponent<statusInimigo>();
         if (PlayerPrefs.GetInt("penalidadeFome" + mm ) == 1 )
         {
-            s.hp = s.hp - dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, player.GetComponent<status>().somaAtq * 0.75f, objInimigo.GetComponent<statusInimigo>().somaDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
+            statusDoInimigo.hp = statusDoInimigo.hp - dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, player.GetComponent<status>().somaAtq * 0.75f, objInimigo.GetComponent<statusInimigo>().somaDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
         }
         else
         {
-            s.hp = s.hp - dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, player.GetComponent<status>().somaAtq, objInimigo.GetComponent<statusInimigo>().somaDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
+            statusDoInimigo.hp = statusDoInimigo.hp - dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, player.GetComponent<status>().somaAtq, objInimigo.GetComponent<statusInimigo>().somaDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
         }
     }
 
