@@ -78,7 +78,7 @@ public class rajada : MonoBehaviour
     void formulaDeDanoDoAtaqueInimigo()
     {
         //fórmula do dano 
-        ((player.GetComponent<status>().hp)) = player.GetComponent<status>().hp - dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaSpcAtq,
+        player.GetComponent<status>().hp = player.GetComponent<status>().hp - dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaSpcAtq,
                                                                                       PlayerPrefs.GetInt("penalidadeSono" + mm) == 1 ? player.GetComponent<status>().somaSpcDef * (3f / 4f) : player.GetComponent<status>().somaSpcDef, 
                                                                                       Random.Range(85, 100 + 1),
                                                                                       tipoDoAtaque,
@@ -94,7 +94,7 @@ public class rajada : MonoBehaviour
     /// </summary>
     void formulaDeDanoDoAtaqueMineMonster()
     {
-        ((objInimigo.GetComponent<statusInimigo>().hp)) = objInimigo.GetComponent<statusInimigo>().hp - dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque,
+        objInimigo.GetComponent<statusInimigo>().hp = objInimigo.GetComponent<statusInimigo>().hp - dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque,
                                                                                     PlayerPrefs.GetInt("penalidadeFome" + mm) == 1 ? player.GetComponent<status>().somaSpcAtq * (3f / 4f) : player.GetComponent<status>().somaSpcAtq,
                                                                                     objInimigo.GetComponent<statusInimigo>().somaSpcDef,
                                                                                       Random.Range(85, 100 + 1),

@@ -97,7 +97,7 @@ public class tesouraX : MonoBehaviour
     void formulaDeDanoDoAtaqueInimigo()
     {
         //fórmula do dano 
-        ((player.GetComponent<status>().hp)) = player.GetComponent<status>().hp - dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaAtq,
+        player.GetComponent<status>().hp = player.GetComponent<status>().hp - dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaAtq,
                                                                                       PlayerPrefs.GetInt("penalidadeSono" + mm) == 1 ? player.GetComponent<status>().somaDef * (3f / 4f) : player.GetComponent<status>().somaDef, 
                                                                                       Random.Range(85, 100 + 1),
                                                                                       tipoDoAtaque,
@@ -113,7 +113,7 @@ public class tesouraX : MonoBehaviour
     /// </summary>
     void formulaDeDanoDoAtaqueMineMonster()
     {
-        (objInimigo.GetComponent<statusInimigo>().hp) = objInimigo.GetComponent<statusInimigo>().hp - dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque,
+        objInimigo.GetComponent<statusInimigo>().hp = objInimigo.GetComponent<statusInimigo>().hp - dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque,
                                                                                     PlayerPrefs.GetInt("penalidadeFome" + mm) == 1 ? player.GetComponent<status>().somaAtq * (3f / 4f) : player.GetComponent<status>().somaAtq,
                                                                                     objInimigo.GetComponent<statusInimigo>().somaDef,
                                                                                       Random.Range(85, 100 + 1),
