@@ -104,7 +104,7 @@ public class batalhaInfinityArena : MonoBehaviour
         return ((((((nivel * 2f / 5f) + 2f) * statusDanoDoAtaque * statusDeAtqMonstro / statusDeDefMonstroOposto) / 50f) + 2f) *
                                bonusSeOAtqForDoMesmoTipoDoMonstro *
                                bonusDeTipo *
-                               ((numeroAleatorioEntre85e100)) / 100f);
+                               numeroAleatorioEntre85e100 / 100f);
     }
 
     /// <summary>
@@ -113,7 +113,7 @@ public class batalhaInfinityArena : MonoBehaviour
     /// </summary>
     void investidaInimiga()
     {
-        ((player.GetComponent<status>().hp)) = player.GetComponent<status>().hp - investida(objInimigo.GetComponent<statusInimigo>().nivel, 20f, objInimigo.GetComponent<statusInimigo>().somaAtq,
+        player.GetComponent<status>().hp = player.GetComponent<status>().hp - investida(objInimigo.GetComponent<statusInimigo>().nivel, 20f, objInimigo.GetComponent<statusInimigo>().somaAtq,
                                                                                              PlayerPrefs.GetInt("penalidadeSono" + mm) == 1 ? player.GetComponent<status>().somaDef * (3f / 4f) : player.GetComponent<status>().somaDef,
                                                                                              1f, (player.GetComponent<status>().getTipo1() == "Fogo" || player.GetComponent<status>().getTipo2() == "Fogo") ? 1.5f : 1f,
                                                                                              Random.Range(85, 100 + 1));
@@ -121,7 +121,7 @@ public class batalhaInfinityArena : MonoBehaviour
 
     void investidaMineMonster()
     {
-        ((objInimigo.GetComponent<statusInimigo>().hp)) = objInimigo.GetComponent<statusInimigo>().hp - investida(PlayerPrefs.GetInt("nivel" + mm), 20f, 
+        objInimigo.GetComponent<statusInimigo>().hp = objInimigo.GetComponent<statusInimigo>().hp - investida(PlayerPrefs.GetInt("nivel" + mm), 20f, 
                                                                                                                     PlayerPrefs.GetInt("penalidadeFome" + mm) == 1 ? player.GetComponent<status>().somaAtq * (3f / 4f) : player.GetComponent<status>().somaAtq, 
                                                                                                                     objInimigo.GetComponent<statusInimigo>().somaDef,
                                                                                                                     1f, (objInimigo.GetComponent<statusInimigo>().getTipo1() == "Fogo" || objInimigo.GetComponent<statusInimigo>().getTipo2() == "Fogo") ? 1.5f : 1f,
