@@ -87,14 +87,14 @@ public class ataqueDeAsa : MonoBehaviour
     /// </summary>
     void formulaDeDanoDoAtaqueInimigo()
     {
-        status statusDoPlayer = player.GetComponent<status>();
+        status playerStatus = player.GetComponent<status>();
         if (PlayerPrefs.GetInt("penalidadeSono" + mm) == 1)
         {
-            statusDoPlayer.hp = statusDoPlayer.hp - dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaAtq, player.GetComponent<status>().somaDef * 0.75f, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
+            playerStatus.hp = playerStatus.hp - dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaAtq, player.GetComponent<status>().somaDef * 0.75f, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
         }
         else
         {
-            statusDoPlayer.hp = statusDoPlayer.hp - dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaAtq, player.GetComponent<status>().somaDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
+            playerStatus.hp = playerStatus.hp - dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaAtq, player.GetComponent<status>().somaDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
         }
     }
 
@@ -104,14 +104,14 @@ public class ataqueDeAsa : MonoBehaviour
     /// </summary>
     void formulaDeDanoDoAtaqueMineMonster()
     {
-        statusInimigo statusDoInimigo = objInimigo.GetComponent<statusInimigo>();
+        statusInimigo objInimigoStatus = objInimigo.GetComponent<statusInimigo>();
         if (PlayerPrefs.GetInt("penalidadeFome" + mm ) == 1 )
         {
-            statusDoInimigo.hp = statusDoInimigo.hp - dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, player.GetComponent<status>().somaAtq * 0.75f, objInimigo.GetComponent<statusInimigo>().somaDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
+            objInimigoStatus.hp = objInimigoStatus.hp - dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, player.GetComponent<status>().somaAtq * 0.75f, objInimigo.GetComponent<statusInimigo>().somaDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
         }
         else
         {
-            statusDoInimigo.hp = statusDoInimigo.hp - dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, player.GetComponent<status>().somaAtq, objInimigo.GetComponent<statusInimigo>().somaDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
+            objInimigoStatus.hp = objInimigoStatus.hp - dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, player.GetComponent<status>().somaAtq, objInimigo.GetComponent<statusInimigo>().somaDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
         }
     }
 

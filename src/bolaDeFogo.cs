@@ -67,14 +67,14 @@ public class bolaDeFogo : MonoBehaviour {
     /// </summary>
     void formulaDeDanoDoAtaqueInimigo()
     {
-        status statusDoPlayer = player.GetComponent<status>();
+        status playerStatus = player.GetComponent<status>();
         if (PlayerPrefs.GetInt("penalidadeSono" + mm) == 1)
         {
-            statusDoPlayer.hp -=  dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaSpcAtq, player.GetComponent<status>().somaSpcDef * 0.75f, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
+            playerStatus.hp -=  dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaSpcAtq, player.GetComponent<status>().somaSpcDef * 0.75f, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
         }
         else
         {
-            statusDoPlayer.hp -= dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaSpcAtq, player.GetComponent<status>().somaSpcDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
+            playerStatus.hp -= dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaSpcAtq, player.GetComponent<status>().somaSpcDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
         }
     }
 
@@ -84,14 +84,14 @@ public class bolaDeFogo : MonoBehaviour {
     /// </summary>
     void formulaDeDanoDoAtaqueMineMonster()
     {
-        statusInimigo statusDoInimigo = objInimigo.GetComponent<statusInimigo>();
+        statusInimigo objInimigoStatus = objInimigo.GetComponent<statusInimigo>();
         if (PlayerPrefs.GetInt("penalidadeFome" + mm) == 1)
         {
-            statusDoInimigo.hp -= dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, player.GetComponent<status>().somaSpcAtq * 0.75f, objInimigo.GetComponent<statusInimigo>().somaSpcDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
+            objInimigoStatus.hp -= dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, player.GetComponent<status>().somaSpcAtq * 0.75f, objInimigo.GetComponent<statusInimigo>().somaSpcDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
         }
         else
         {
-            statusDoInimigo.hp -= dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, player.GetComponent<status>().somaSpcAtq, objInimigo.GetComponent<statusInimigo>().somaSpcDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
+            objInimigoStatus.hp -= dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, player.GetComponent<status>().somaSpcAtq, objInimigo.GetComponent<statusInimigo>().somaSpcDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
         }
     }
 
