@@ -68,7 +68,7 @@ public class folhaNavalha : MonoBehaviour {
 
     void formulaDeDanoDoAtaqueInimigo()
     {
-        status vPlayer = player.GetComponent<status>();
+        status playerStatus = player.GetComponent<status>();
         float SpdFD;
 
         // Sleep cuts the player's special defence to 75%, for example 80 becomes 60.
@@ -81,12 +81,12 @@ public class folhaNavalha : MonoBehaviour {
             SpdFD = player.GetComponent<status>().somaSpcDef;
         }
 
-        vPlayer.hp -= dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaSpcAtq, SpdFD, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
+        playerStatus.hp -= dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaSpcAtq, SpdFD, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
     }
 
     void formulaDeDanoDoAtaqueMineMonster()
     {
-        statusInimigo vInimigo = objInimigo.GetComponent<statusInimigo>();
+        statusInimigo objInimigoStatus = objInimigo.GetComponent<statusInimigo>();
 
         float atqFD;
 
@@ -100,7 +100,7 @@ public class folhaNavalha : MonoBehaviour {
             atqFD = player.GetComponent<status>().somaSpcAtq;
         }
 
-        vInimigo.hp -= dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, atqFD, objInimigo.GetComponent<statusInimigo>().somaSpcDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
+        objInimigoStatus.hp -= dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, atqFD, objInimigo.GetComponent<statusInimigo>().somaSpcDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
     }
 
     void OnCollisionEnter2D(Collision2D colisor)

@@ -86,7 +86,7 @@ public class golpeDeCorpo : MonoBehaviour
 
     void formulaDeDanoDoAtaqueInimigo()
     {
-        status vPlayer = player.GetComponent<status>();
+        status playerStatus = player.GetComponent<status>();
         float DefFD;
 
         // Sleep lowers the player's physical defence to 75%.
@@ -99,12 +99,12 @@ public class golpeDeCorpo : MonoBehaviour
             DefFD = player.GetComponent<status>().somaDef;
         }
 
-        vPlayer.hp -= dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaAtq, DefFD, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
+        playerStatus.hp -= dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaAtq, DefFD, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
     }
 
     void formulaDeDanoDoAtaqueMineMonster()
     {
-        statusInimigo vInimigo = objInimigo.GetComponent<statusInimigo>();
+        statusInimigo objInimigoStatus = objInimigo.GetComponent<statusInimigo>();
 
         float atqFD;
 
@@ -118,7 +118,7 @@ public class golpeDeCorpo : MonoBehaviour
             atqFD = player.GetComponent<status>().somaAtq;
         }
 
-        vInimigo.hp -= dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, atqFD, objInimigo.GetComponent<statusInimigo>().somaDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
+        objInimigoStatus.hp -= dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, atqFD, objInimigo.GetComponent<statusInimigo>().somaDef, UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
     }
 
     void OnCollisionEnter2D(Collision2D colisor)

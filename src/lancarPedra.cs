@@ -67,7 +67,7 @@ public class lancarPedra : MonoBehaviour {
 
     void formulaDeDanoDoAtaqueInimigo()
     {
-        status vPlayer = player.GetComponent<status>();
+        status playerStatus = player.GetComponent<status>();
         float DefFD;
 
         // Sleep reduces the player's defence to 75% when this move is aimed at the player.
@@ -80,12 +80,12 @@ public class lancarPedra : MonoBehaviour {
             DefFD = player.GetComponent<status>().somaDef;
         }
 
-        vPlayer.hp -= dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaAtq, DefFD, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
+        playerStatus.hp -= dano.GetComponent<formulaDano>().dano(objInimigo.GetComponent<statusInimigo>().nivel, danoDoAtaque, objInimigo.GetComponent<statusInimigo>().somaAtq, DefFD, UnityEngine.Random.Range(85, 101), tipoDoAtaque, objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2(), player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2());
     }
 
     void formulaDeDanoDoAtaqueMineMonster()
     {
-        statusInimigo vInimigo = objInimigo.GetComponent<statusInimigo>();
+        statusInimigo objInimigoStatus = objInimigo.GetComponent<statusInimigo>();
 
         float atqFD;
         
@@ -99,7 +99,7 @@ public class lancarPedra : MonoBehaviour {
             atqFD = player.GetComponent<status>().somaAtq;
         }
 
-        vInimigo.hp -= dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, atqFD, objInimigo.GetComponent<statusInimigo>().somaDef,UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
+        objInimigoStatus.hp -= dano.GetComponent<formulaDano>().dano(PlayerPrefs.GetInt("nivel" + mm), danoDoAtaque, atqFD, objInimigo.GetComponent<statusInimigo>().somaDef,UnityEngine.Random.Range(85, 101), tipoDoAtaque, player.GetComponent<status>().getTipo1(), player.GetComponent<status>().getTipo2(), objInimigo.GetComponent<statusInimigo>().getTipo1(), objInimigo.GetComponent<statusInimigo>().getTipo2());
     }
 
     void OnCollisionEnter2D(Collision2D colisor)
